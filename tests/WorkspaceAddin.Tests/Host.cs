@@ -1,0 +1,237 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.VisualStudio.Tools.Applications.Runtime;
+using WorkspaceAddin;
+using Xunit;
+using zenOn;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace WorkspaceAddin.Tests
+{
+    /// <summary>
+    /// Does the host's part as the start program does: a project folder with the six template
+    /// folders, a workspace whose active project lives there, the add-in started through
+    /// IEntryPoint, and the wizard started modally through MyWorkspace.StartWizard.
+    /// </summary>
+    class Host
+    {
+        public static readonly string[] Kinds = { "Screens", "DataTypes", "ColorPalettes", "ReactionMatrix", "Symbols", "Reports" };
+
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "wizard-test-" + Guid.NewGuid().ToString("N")) + "/";
+        public readonly Workspace Workspace;
+        public readonly Project Project;
+        public readonly MyWorkspace AddIn = new MyWorkspace();
+
+        /// <summary>
+        /// The working folder saved in the user settings is "cof" in the project folder.
+        /// </summary>
+        public Host(string editorName = "zenon Editor")
+        {
+            foreach (string kind in Kinds)
+                Directory.CreateDirectory(Templates(kind));
+            Directory.CreateDirectory(Dir + "cof");
+            new GeneralSettings("Host").ConfigurationDirectory = Dir + "cof";
+            Workspace = new Workspace(new Editor(editorName, Dir));
+            Project = new Project("Line1", Dir);
+            Workspace.Projects.Add(Project);
+            Workspace.ActiveDocument = Project;
+            AddIn.ZenWorkspace = Workspace;
+        }
+
+        public string Templates(string kind)
+        {
+            return Dir + "Templates/PharmaWizard/" + kind;
+        }
+
+        public string AddTemplate(string kind, string name)
+        {
+            string path = Templates(kind) + "/" + name;
+            File.WriteAllText(path, "<" + kind + ">" + name + "</" + kind + ">");
+            return path;
+        }
+
+        /// <summary>
+        /// Starts the add-in and the wizard as the host does; body runs once the wizard is open,
+        /// then the wizard is closed as Cancel closes it, and the host stops the add-in.
+        /// </summary>
+        public void Run(Action<Wizard> body, Dialogs dialogs = null)
+        {
+            dialogs = dialogs ?? new Dialogs();
+            ((IEntryPoint)AddIn).FinishInitialization();
+            AddIn.RaiseWorkspaceStartup();
+            Exception failure = null;
+            Timer start = new Timer { Interval = 20 };
+            Timer poll = new Timer { Interval = 20 };
+            start.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is Wizard_PHARMA && f.Visible);
+                if (form == null)
+                    return;
+                start.Stop();
+                try
+                {
+                    body(new Wizard((Wizard_PHARMA)form));
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+                form.Close();
+            };
+            poll.Tick += (s, e) => dialogs.Poll();
+            start.Start();
+            poll.Start();
+            AddIn.StartWizard("WorkspaceAddin.Wizard_PHARMA");
+            start.Dispose();
+            poll.Dispose();
+            AddIn.RaiseWorkspaceExit();
+            ((IEntryPoint)AddIn).OnShutdown();
+            if (failure != null)
+                throw new Exception("Wizard: " + failure.Message, failure);
+            dialogs.CheckAllAnswered();
+        }
+    }
+
+    /// <summary>
+    /// The wizard's own controls, reached by their names.
+    /// </summary>
+    class Wizard
+    {
+        public readonly Wizard_PHARMA Form;
+
+        public Wizard(Wizard_PHARMA form)
+        {
+            Form = form;
+        }
+
+        public T Get<T>(string name)
+        {
+            return (T)typeof(Wizard_PHARMA).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        }
+
+        public string Text(string name)
+        {
+            return Get<Control>(name).Text;
+        }
+
+        public List<string> Items(string listBox)
+        {
+            return Get<ListBox>(listBox).Items.Cast<object>().Select(i => i.ToString()).ToList();
+        }
+
+        /// <summary>
+        /// Opens the page with this caption as a click on its tab does.
+        /// </summary>
+        public void Page(string caption)
+        {
+            TabControl tabs = Get<TabControl>("tabMenu");
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == caption);
+        }
+
+        public void Click(string button)
+        {
+            Get<Button>(button).PerformClick();
+        }
+
+        public void Type(string textBox, string text)
+        {
+            Get<TextBox>(textBox).Text = text;
+        }
+
+        public void Select(string listBox, string item)
+        {
+            ListBox list = Get<ListBox>(listBox);
+            list.SelectedIndex = list.FindStringExact(item);
+        }
+
+        public void DoubleClick(string listBox)
+        {
+            typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Get<ListBox>(listBox), new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+        }
+
+        public void Key(string control, char key)
+        {
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Get<Control>(control), new object[] { new KeyPressEventArgs(key) });
+        }
+    }
+
+    /// <summary>
+    /// Answers the message boxes and file dialogs the wizard opens, in the order they come, and
+    /// keeps the texts of the message boxes. A message box with no answer left is answered OK;
+    /// any other window with no answer left is cancelled and makes the test fail.
+    /// </summary>
+    class Dialogs
+    {
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        private readonly Queue<object> answers = new Queue<object>();
+        private readonly List<string> unexpected = new List<string>();
+        public readonly List<string> Messages = new List<string>();
+
+        public Dialogs Answer(DialogResult result)
+        {
+            answers.Enqueue(result);
+            return this;
+        }
+
+        public Dialogs Folder(string path)
+        {
+            answers.Enqueue(new DirectoryInfo(path));
+            return this;
+        }
+
+        public Dialogs Files(params string[] paths)
+        {
+            answers.Enqueue(paths);
+            return this;
+        }
+
+        public void Poll()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                if (form is Wizard_PHARMA || !form.Visible)
+                    continue;
+                object answer = answers.Count > 0 ? answers.Dequeue() : null;
+                FieldInfo text = form.GetType().GetField("msgbox_text", Private);
+                FieldInfo owner = form.GetType().GetField("owner", Private);
+                if (text != null)
+                {
+                    Messages.Add((string)text.GetValue(form));
+                    form.DialogResult = answer is DialogResult ? (DialogResult)answer : DialogResult.OK;
+                    if (answer != null && !(answer is DialogResult))
+                        unexpected.Add("message box instead of a dialog: " + text.GetValue(form));
+                }
+                else if (owner != null && answer is DirectoryInfo && owner.GetValue(form) is FolderBrowserDialog)
+                {
+                    typeof(FolderBrowserDialog).GetField("selectedPath", Private).SetValue(owner.GetValue(form), ((DirectoryInfo)answer).FullName);
+                    form.DialogResult = DialogResult.OK;
+                }
+                else if (owner != null && answer is string[] && owner.GetValue(form) is FileDialog)
+                {
+                    object dialog = owner.GetValue(form);
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog)).Text =
+                        string.Join(" ", ((string[])answer).Select(p => "\"" + p + "\""));
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog)).PerformClick();
+                }
+                else
+                {
+                    unexpected.Add("unanswered window: " + form.Text);
+                    form.DialogResult = DialogResult.Cancel;
+                }
+            }
+        }
+
+        public void CheckAllAnswered()
+        {
+            Assert.Empty(unexpected);
+            Assert.Empty(answers);
+        }
+    }
+}
