@@ -50,7 +50,7 @@ namespace WorkspaceAddin
             // Must stay equal to the folder decompressZipAndLoadFiles creates (its
             // DestinationDirectory + "_Temp"). FileName is passed there as DestinationDirectory
             // for that reason.
-            string tempFileDirectory = FileName + "_Temp";
+            string tempFileDirectory = System.IO.Path.GetFullPath(FileName + "_Temp");
 
 
             // With no directory or no name nothing is unpacked and the workspace is left
@@ -209,11 +209,12 @@ namespace WorkspaceAddin
                             {
                                 foreach (string fileDirectory in fileDirectoryList)
                                 {
-                                    // Every "XML" in the full path is lowercased before the
+                                    // The path is built as the stored ones are (folder, "\",
+                                    // name), and every "XML" in it is lowercased before the
                                     // lookup; for example "C:\XMLData\a.XML" becomes
                                     // "C:\xmlData\a.xml". The dictionary values are compared
                                     // against that full path.
-                                    string fileNameTemp = fileDirectory.Replace("XML", "xml");
+                                    string fileNameTemp = (workingFolderName + "\\" + item + "\\" + Path.GetFileName(fileDirectory)).Replace("XML", "xml");
                                     if (dicTemplatesImport.ContainsValue(fileNameTemp))
                                     {
                                         // A file that fails to pack is only logged. The remaining
@@ -721,7 +722,7 @@ namespace WorkspaceAddin
 
                 // Part name is the folder plus the file name. With an empty folder the file lands
                 // at the archive root.
-                Uri partUri = PackUriHelper.CreatePartUri(new Uri(destZIPfolder + "\\" + tempPathWithFileName, UriKind.Relative));
+                Uri partUri = PackUriHelper.CreatePartUri(new Uri(destZIPfolder + "/" + tempPathWithFileName, UriKind.Relative));
 
 
                 // OpenOrCreate lets each call add to the same archive. Disposing the package after
@@ -778,7 +779,7 @@ namespace WorkspaceAddin
                 //Open the Zip archive using System.IO.Packaging.Package
                 string zipFileName = ZIPFile;
                 // The caller deletes this folder by the same name after loading.
-                string destResultDiretory = DestinationDirectory + "_Temp";
+                string destResultDiretory = System.IO.Path.GetFullPath(DestinationDirectory + "_Temp");
                 System.IO.Directory.CreateDirectory(destResultDiretory);
 
                 string strTempNameOnly = System.IO.Path.GetFileName(zipFileName);

@@ -66,7 +66,6 @@ namespace WorkspaceAddin.Tests
             AddIn.RaiseWorkspaceStartup();
             Exception failure = null;
             Timer start = new Timer { Interval = 20 };
-            Timer poll = new Timer { Interval = 20 };
             start.Tick += (s, e) =>
             {
                 Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is Wizard_PHARMA && f.Visible);
@@ -83,12 +82,15 @@ namespace WorkspaceAddin.Tests
                 }
                 form.Close();
             };
-            poll.Tick += (s, e) => dialogs.Poll();
             start.Start();
-            poll.Start();
-            AddIn.StartWizard("WorkspaceAddin.Wizard_PHARMA");
-            start.Dispose();
-            poll.Dispose();
+            try
+            {
+                dialogs.During(() => AddIn.StartWizard("WorkspaceAddin.Wizard_PHARMA"));
+            }
+            finally
+            {
+                start.Dispose();
+            }
             AddIn.RaiseWorkspaceExit();
             ((IEntryPoint)AddIn).OnShutdown();
             if (failure != null)
@@ -192,7 +194,20 @@ namespace WorkspaceAddin.Tests
             return this;
         }
 
-        public void Poll()
+        /// <summary>
+        /// Runs the action and answers the windows it opens meanwhile.
+        /// </summary>
+        public void During(Action action)
+        {
+            using (Timer poll = new Timer { Interval = 20 })
+            {
+                poll.Tick += (s, e) => Poll();
+                poll.Start();
+                action();
+            }
+        }
+
+        private void Poll()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
             {

@@ -52,5 +52,48 @@ namespace WorkspaceAddin.Tests
             });
             Assert.True(modal);
         }
+    
+        [Theory]
+        [InlineData("no workspace", "There is no workspace loaded. Load a workspace!")]
+        [InlineData("global", "This is a global project. Please select another project")]
+        [InlineData("not checked out", "This is a multi-user project. Please select another project")]
+        public void J3_RefusedStartShowsItsErrorAndNoWizard(string start, string error)
+        {
+            Host host = new Host();
+            if (start == "no workspace")
+                host.AddIn.ZenWorkspace = null;
+            host.Project.IsGlobal = start == "global";
+            host.Project.CheckedOut = start != "not checked out";
+            Dialogs dialogs = new Dialogs();
+            bool opened = false;
+
+            Exception refused = Record.Exception(() => host.Run(w => opened = true, dialogs));
+
+            Assert.False(opened);
+            Assert.Equal(new[] { error }, dialogs.Messages);
+            // The form closed in its constructor is disposed, so the host's ShowDialog fails.
+            Assert.IsType<ObjectDisposedException>(refused.InnerException);
+        }
+
+        [Fact]
+        public void J3_WithoutActiveProjectTheProjectButtonsAreOff()
+        {
+            Host host = new Host();
+            host.Workspace.ActiveDocument = null;
+            host.Run(w =>
+            {
+                Assert.False(w.Get<Button>("btnFromProject").Enabled);
+                Assert.False(w.Get<Button>("btnSaveConfigInCurrentProject").Enabled);
+                Assert.True(w.Get<Button>("btnLoadFromConfigurationFile").Enabled);
+            });
+        }
+
+        [Fact]
+        public void J3_TheParameterlessConstructorShowsItsError()
+        {
+            Dialogs dialogs = new Dialogs();
+            dialogs.During(() => new Wizard_PHARMA().Dispose());
+            Assert.Equal(new[] { "You must set the this.Application Parameter" }, dialogs.Messages);
+        }
     }
 }
