@@ -639,15 +639,10 @@ namespace WorkspaceAddin
             for (int i = 0; i < 4; i++)
             {
                 long l = zLevel[i];
-                for (int j = 32; j > 0; j--)
+                for (int j = 31; j >= 0; j--)
                 {
                     long l2 = l - Convert.ToInt64(System.Math.Pow(2, j));
-                    if (l2 == 0)
-                    {
-                        int z = Convert.ToInt32(j + TrueResult[i]);
-                        result.Add(z);
-                    }
-                    else if (l2 > 0)
+                    if (l2 >= 0)
                     {
                         int z = Convert.ToInt32(j + TrueResult[i]);
                         result.Add(z);
@@ -655,8 +650,9 @@ namespace WorkspaceAddin
                     }
                 }
             }
-            // Level 0 is always added to the result before sorting.
-            result.Add(0);
+            // Level 0 is added before sorting when the words do not hold it.
+            if (!result.Contains(0))
+                result.Add(0);
             result.Sort();
             return result;
         }

@@ -80,9 +80,9 @@ namespace WorkspaceAddin
             {
                 String newAlarmGroup = txtAlarmGroupName.Text;
                 int foundName = lstAlarmGroups.FindStringExact(newAlarmGroup);
-                // FindStringExact returns 0 for a match on the first item, so "> 0" lets a name
-                // equal to the first entry be added twice; -1 means no match.
-                if (foundName > 0)
+                // FindStringExact returns the index of the match, 0 for the first item, and -1
+                // for no match.
+                if (foundName >= 0)
                 {
                     MessageBox.Show("Alarm group with the name " + newAlarmGroup + " already exist. Please enter another name!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     this.txtAlarmGroupName.Text = string.Empty;
@@ -128,8 +128,7 @@ namespace WorkspaceAddin
             {
                 String newAlarmClass = txtAlarmClassName.Text;
                 int foundName = lstAlarmClasses.FindStringExact(newAlarmClass);
-                // As with alarm groups, a match at index 0 is not caught by "> 0".
-                if (foundName > 0)
+                if (foundName >= 0)
                 {
                     MessageBox.Show("Alarm group with the name " + newAlarmClass + " already exist. Please enter another name!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     this.txtAlarmClassName.Text = string.Empty;
@@ -459,9 +458,9 @@ namespace WorkspaceAddin
         /// <param name="e"></param>
         private void tabMenu_Selecting(Object sender, TabControlCancelEventArgs e)
         {
-            // Selecting fires before the switch, so SelectedIndex still holds the tab being left;
-            // the buttons are set from that tab, not from the one being opened.
-            int selection = tabMenu.SelectedIndex;
+            // The buttons are set for the tab being opened. SelectedIndex is not used: it holds
+            // the tab being left on .NET Framework and the tab being opened on Mono.
+            int selection = e.TabPageIndex;
             int lastindex = tabMenu.TabPages.Count - 1;
             if (selection == 0)
             {
@@ -763,9 +762,8 @@ namespace WorkspaceAddin
                 {
                     String newAlarmGroup = txtAlarmGroupName.Text;
                     int foundName = lstAlarmGroups.FindStringExact(newAlarmGroup);
-                    // Same duplicate test as the Add button: index 0 is not treated as a
-                    // duplicate.
-                    if (foundName > 0)
+                    // Same duplicate test as the Add button.
+                    if (foundName >= 0)
                     {
                         MessageBox.Show("Alarm group with the name " + newAlarmGroup + " already exist. Please enter another name!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         this.txtAlarmGroupName.Text = string.Empty;
@@ -797,8 +795,7 @@ namespace WorkspaceAddin
                 {
                     String newAlarmClass = txtAlarmClassName.Text;
                     int foundName = lstAlarmClasses.FindStringExact(newAlarmClass);
-                    // Index 0 is not treated as a duplicate here either.
-                    if (foundName > 0)
+                    if (foundName >= 0)
                     {
                         MessageBox.Show("Alarm class with the name " + newAlarmClass + " already exist. Please enter another name!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         this.txtAlarmClassName.Text = string.Empty;
@@ -849,11 +846,14 @@ namespace WorkspaceAddin
             {
                 // A new group starts with one level row holding 0; row adding is blocked until
                 // CellEndEdit stores the group, so there is never more than one unsaved group.
+                // Mono raises this event as soon as the new row is entered, while e.Row is still
+                // the current row; removing it then would fail, and no second row exists yet.
                 dgvGroupLevels.Rows.Clear();
                 dgvGroupLevels.Rows.Add();
                 dgvGroupLevels.Rows[0].Cells[0].Value = 0;
                 dgvUserGroups.Tag = "NewRow";
-                dgvUserGroups.AllowUserToAddRows = false;
+                if (e.Row.Index != dgvUserGroups.CurrentCellAddress.Y)
+                    dgvUserGroups.AllowUserToAddRows = false;
             }
             catch { }
         }

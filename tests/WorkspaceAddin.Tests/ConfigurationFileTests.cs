@@ -134,8 +134,7 @@ namespace WorkspaceAddin.Tests
         {
             DataGridView groups = w.Get<DataGridView>("dgvUserGroups");
             groups.CurrentCell = groups.Rows[row].Cells[0];
-            typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(groups, new object[] { new DataGridViewCellEventArgs(0, row) });
+            w.Raise("dgvUserGroups", "OnCellClick", new DataGridViewCellEventArgs(0, row));
             return string.Join(",", w.Get<DataGridView>("dgvGroupLevels").Rows.Cast<DataGridViewRow>()
                 .Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value + ":" + r.Cells[1].Value));
         }

@@ -82,6 +82,8 @@ namespace WorkspaceAddin.Tests
                 }
                 form.Close();
             };
+            System.Threading.ThreadExceptionEventHandler thrown = (s, e) => failure = failure ?? e.Exception;
+            Application.ThreadException += thrown;
             start.Start();
             try
             {
@@ -90,6 +92,7 @@ namespace WorkspaceAddin.Tests
             finally
             {
                 start.Dispose();
+                Application.ThreadException -= thrown;
             }
             AddIn.RaiseWorkspaceExit();
             ((IEntryPoint)AddIn).OnShutdown();
@@ -151,16 +154,29 @@ namespace WorkspaceAddin.Tests
             list.SelectedIndex = list.FindStringExact(item);
         }
 
-        public void DoubleClick(string listBox)
+        /// <summary>
+        /// Raises an event of the control as the control itself does, e.g. "OnLeave".
+        /// </summary>
+        public void Raise(string control, string onEvent, EventArgs args)
         {
-            typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Get<ListBox>(listBox), new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+            object target = Get<object>(control);
+            target.GetType().GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { args.GetType() }, null)
+                .Invoke(target, new object[] { args });
         }
 
-        public void Key(string control, char key)
+        public void DoubleClick(string listBox)
         {
-            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Get<Control>(control), new object[] { new KeyPressEventArgs(key) });
+            Raise(listBox, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+        }
+
+        /// <summary>
+        /// Presses a key in the control; true when the control refuses it.
+        /// </summary>
+        public bool Key(string control, char key)
+        {
+            KeyPressEventArgs args = new KeyPressEventArgs(key);
+            Raise(control, "OnKeyPress", args);
+            return args.Handled;
         }
     }
 
