@@ -859,6 +859,13 @@ namespace WorkspaceAddin
         }
         private void dgvUserGroups_CellEndEdit(Object sender, DataGridViewCellEventArgs e)
         {
+            // The edit is handled once it has ended: Mono raises this event before a new row is
+            // committed with the typed value, and keeps row adding on.
+            if (sender != null)
+            {
+                BeginInvoke(new DataGridViewCellEventHandler(dgvUserGroups_CellEndEdit), null, e);
+                return;
+            }
             try
             {
                 Boolean nameexist = false;
@@ -903,14 +910,14 @@ namespace WorkspaceAddin
                             lvl.Add(System.Convert.ToInt32(dgvGroupLevels.Rows[i].Cells[0].Value));
                         }
                     }
-                    // The name comes from the last row, which is the new group because adding rows
-                    // was blocked after it was created.
-                    String usergroupname = dgvUserGroups.Rows[(dgvUserGroups.Rows.Count - 1)].Cells[0].Value.ToString();
+                    // The name comes from the edited row, the new group.
+                    String usergroupname = dgvUserGroups.Rows[e.RowIndex].Cells[0].Value.ToString();
                     // Add throws on a duplicate key; the empty catch then leaves Tag as "NewRow"
                     // and row adding disabled.
                     loadedusergroups.Add(usergroupname, lvl.ToArray());
                     refreshGroupLevelsNames();
-                    dgvUserGroups.Tag = "";
+                    // Under Mono the current row can already be the next new group.
+                    dgvUserGroups.Tag = dgvUserGroups.CurrentRow != null && dgvUserGroups.CurrentRow.IsNewRow ? "NewRow" : "";
                     dgvUserGroups.AllowUserToAddRows = true;
                 }
             }
@@ -919,6 +926,12 @@ namespace WorkspaceAddin
         }
         private void dgvGroupLevels_CellEndEdit(Object sender, DataGridViewCellEventArgs e)
         {
+            // As for the groups; Mono would also commit a row removed here once more.
+            if (sender != null)
+            {
+                BeginInvoke(new DataGridViewCellEventHandler(dgvGroupLevels_CellEndEdit), null, e);
+                return;
+            }
             try
             {
                 List<int> lvlnew = new List<int>();
