@@ -103,12 +103,11 @@ namespace WorkspaceAddin
                 sController.Tab_UserAdministration.TempLogin = chkTempLogin.Checked;
                 sController.Tab_UserAdministration.DisabledButtonStyle = Convert.ToInt32(cboDisabledButtonStyle.SelectedIndex);
 
-                // The keys are the row indexes 0..RowCount-1, not the level numbers shown in
-                // column 0. For example, three rows give the keys 0, 1 and 2. Cells[1].Value must
-                // be non-null in every row, or ToString throws and the save fails.
+                // The keys are the level numbers shown in column 0. Cells[1].Value must be
+                // non-null in every row, or ToString throws and the save fails.
                 sController.Tab_UserAdministration.UserLevelList.Clear();
                 for (int i = 0; i < dgvUserLevelList.RowCount; i++)
-                    sController.Tab_UserAdministration.UserLevelList.Add(i, dgvUserLevelList.Rows[i].Cells[1].Value.ToString());
+                    sController.Tab_UserAdministration.UserLevelList.Add(Convert.ToInt32(dgvUserLevelList.Rows[i].Cells[0].Value), dgvUserLevelList.Rows[i].Cells[1].Value.ToString());
 
                 // The groups come from loadedusergroups, not from dgvUserGroups. Edits to groups
                 // must therefore be written into that dictionary to reach the controller.
@@ -223,8 +222,7 @@ namespace WorkspaceAddin
             chkTempLogin.Checked = sController.Tab_UserAdministration.TempLogin;
             cboDisabledButtonStyle.SelectedIndex = sController.Tab_UserAdministration.DisabledButtonStyle;
 
-            // Column 0 shows the dictionary key and column 1 the name. On save only column 1 is
-            // read back, and it is re-keyed by row position.
+            // Column 0 shows the dictionary key and column 1 the name; both are read back.
             dgvUserLevelList.Rows.Clear();
             int i = 0;
             foreach (KeyValuePair<int, string> item in sController.Tab_UserAdministration.UserLevelList)

@@ -132,9 +132,7 @@ namespace WorkspaceAddin.Tests
 
         private static string levels(Wizard w, int row)
         {
-            DataGridView groups = w.Get<DataGridView>("dgvUserGroups");
-            groups.CurrentCell = groups.Rows[row].Cells[0];
-            w.Raise("dgvUserGroups", "OnCellClick", new DataGridViewCellEventArgs(0, row));
+            w.ClickCell("dgvUserGroups", row, 0);
             return string.Join(",", w.Get<DataGridView>("dgvGroupLevels").Rows.Cast<DataGridViewRow>()
                 .Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value + ":" + r.Cells[1].Value));
         }

@@ -80,7 +80,8 @@ namespace WorkspaceAddin.Tests
                 {
                     failure = ex;
                 }
-                form.Close();
+                if (form.Visible)
+                    form.Close();
             };
             System.Threading.ThreadExceptionEventHandler thrown = (s, e) => failure = failure ?? e.Exception;
             Application.ThreadException += thrown;
@@ -162,6 +163,38 @@ namespace WorkspaceAddin.Tests
             object target = Get<object>(control);
             target.GetType().GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { args.GetType() }, null)
                 .Invoke(target, new object[] { args });
+        }
+
+        /// <summary>
+        /// Types a value into a cell as the user does: the cell becomes current, is edited, the
+        /// edit is ended and the events that follow are handled.
+        /// </summary>
+        public void Edit(string grid, int row, int column, string value)
+        {
+            DataGridView view = Get<DataGridView>(grid);
+            view.CurrentCell = view.Rows[row].Cells[column];
+            view.BeginEdit(true);
+            view.EditingControl.Text = value;
+            view.EndEdit();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// The controller the wizard hands its pages' values to.
+        /// </summary>
+        public SettingsManager Controller
+        {
+            get { return Get<SettingsManager>("sController"); }
+        }
+
+        /// <summary>
+        /// Clicks a cell: it becomes current and the grid raises CellClick.
+        /// </summary>
+        public void ClickCell(string grid, int row, int column)
+        {
+            DataGridView view = Get<DataGridView>(grid);
+            view.CurrentCell = view.Rows[row].Cells[column];
+            Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(column, row));
         }
 
         public void DoubleClick(string listBox)
