@@ -41,11 +41,11 @@ namespace WorkspaceAddin.Tests
                 Assert.Equal(0, w.Get<ComboBox>("cboADAM").SelectedIndex);
                 Assert.Equal(0, w.Get<ComboBox>("cboNetworkType").SelectedIndex);
 
-                string[] lists = { "lstSymbolsXML", "lstScreensXML", "lstReportsXML", "lstDatatypesXML", "lstColorPalettesXML", "lstReactionMatrixXML" };
-                for (int i = 0; i < Host.Kinds.Length; i++)
+                foreach (string entry in new[] { "Symbols:lstSymbolsXML", "Screens:lstScreensXML", "Reports:lstReportsXML",
+                    "DataTypes:lstDatatypesXML", "ColorPalettes:lstColorPalettesXML", "ReactionMatrix:lstReactionMatrixXML" })
                 {
-                    string kind = new[] { "Symbols", "Screens", "Reports", "DataTypes", "ColorPalettes", "ReactionMatrix" }[i];
-                    Assert.Equal(new[] { Path.GetFileNameWithoutExtension(template(kind)) }, w.Items(lists[i]));
+                    string kind = entry.Split(':')[0];
+                    Assert.Equal(new[] { Path.GetFileNameWithoutExtension(template(kind)) }, w.Items(entry.Split(':')[1]));
                     Assert.True(File.Exists(workingFolder + kind + "/" + template(kind)), kind);
                 }
                 Assert.True(w.Get<Button>("btnScreenImport").Enabled);
