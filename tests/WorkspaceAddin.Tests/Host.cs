@@ -279,10 +279,15 @@ namespace WorkspaceAddin.Tests
                 }
                 else if (owner != null && answer is string[] && owner.GetValue(form) is FileDialog)
                 {
+                    // As a user does: opens the files' folder first, since the folder the dialog starts in
+                    // may be missing (Mono starts in the Desktop folder, which a new home folder lacks).
                     object dialog = owner.GetValue(form);
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog)).Text =
-                        string.Join(" ", ((string[])answer).Select(p => "\"" + p + "\""));
-                    ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog)).PerformClick();
+                    ComboBox name = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog);
+                    Button open = (Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog);
+                    name.Text = Path.GetDirectoryName(((string[])answer)[0]);
+                    open.PerformClick();
+                    name.Text = string.Join(" ", ((string[])answer).Select(p => "\"" + Path.GetFileName(p) + "\""));
+                    open.PerformClick();
                 }
                 else
                 {

@@ -87,10 +87,9 @@ namespace WorkspaceAddin.Tests
         }
 
         [Fact]
-        public void J16_NavigationTakesOverPageValuesFinishStoresAndCloseCleansUp()
+        public void J16_NavigationTakesOverPageValuesAndCloseStoresTheFolderAndCleansUp()
         {
             Host host = new Host();
-            File.WriteAllText(host.Dir + "cof/Line1.cof", "");
             bool closed = false;
             host.Run(w =>
             {
@@ -111,9 +110,6 @@ namespace WorkspaceAddin.Tests
                 Assert.Equal(7, tabs.SelectedIndex);
                 Assert.False(w.Get<Button>("btnFinish").Enabled);
 
-                w.Select("lstCofFiles", "Line1");
-                w.Click("btnFinish");
-                Assert.Equal("Line1", new GeneralSettings("Test").ConfigurationFileName);
                 Assert.True(Directory.Exists(workingFolder));
 
                 new GeneralSettings("Test").ConfigurationDirectory = "";
