@@ -280,7 +280,8 @@ namespace WorkspaceAddin.Tests
                 else if (owner != null && answer is string[] && owner.GetValue(form) is FileDialog)
                 {
                     // As a user does: opens the files' folder first, since the folder the dialog starts in
-                    // may be missing (Mono starts in the Desktop folder, which a new home folder lacks).
+                    // may be missing (Mono falls back to the Desktop folder, which a new home folder lacks,
+                    // and refuses Open there with a message box of its own).
                     object dialog = owner.GetValue(form);
                     ComboBox name = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog);
                     Button open = (Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog);
