@@ -59,9 +59,8 @@ namespace WorkspaceAddin
             {
                 return false;
             }
-            // The result is not checked. If unpacking fails, the XML read below fails too and the
-            // earlier settings stay in place.
-            decompressZipAndLoadFiles(FileDirectory + "\\" + FileName, FileName);
+            // If unpacking fails, nothing is read and the earlier settings stay in place.
+            bool isUnpacked = decompressZipAndLoadFiles(FileDirectory + "\\" + FileName, FileName);
             
             // Removes the ".zip" working copy left in the current directory by
             // decompressZipAndLoadFiles. File.Delete does nothing if it is absent.
@@ -70,8 +69,13 @@ namespace WorkspaceAddin
           
 
             // Returns false on any parse error. In that case the project, alarm and user settings
-            // slots keep their previous objects.
-            readXMLConfigurationFile(tempFileDirectory, CONFIGURATION_XML_FILE);
+            // slots keep their previous objects, and the workspace templates are left untouched.
+            if (!isUnpacked || !readXMLConfigurationFile(tempFileDirectory, CONFIGURATION_XML_FILE))
+            {
+                if (System.IO.Directory.Exists(tempFileDirectory))
+                    System.IO.Directory.Delete(tempFileDirectory, true);
+                return false;
+            }
 
             Templates DefaultSettings = (Templates)lstSettings[(int)(enGeneralSettingsPosition.iDefaultTemplates)];
             // Only subdirectories present in the unpacked archive are touched. A workspace folder
@@ -88,9 +92,9 @@ namespace WorkspaceAddin
                         // Delete all files in working directory
 
                         string path = System.IO.Path.GetFullPath(workingFolderName);                          
-                        // GetFiles throws if the workspace subfolder does not exist. That
-                        // exception is outside any try here and leaves LoadProfil without deleting
-                        // the temp folder.
+                        // A missing workspace subfolder is created, so the archive's files can be
+                        // copied into it.
+                        System.IO.Directory.CreateDirectory(path + "\\" + item);
                         string[] fileDirectoryListWorkspace = System.IO.Directory.GetFiles(path + "\\" + item);
                         if (fileDirectoryListWorkspace.Length >= 0)
                         {
@@ -217,12 +221,12 @@ namespace WorkspaceAddin
                                     string fileNameTemp = (workingFolderName + "\\" + item + "\\" + Path.GetFileName(fileDirectory)).Replace("XML", "xml");
                                     if (dicTemplatesImport.ContainsValue(fileNameTemp))
                                     {
-                                        // A file that fails to pack is only logged. The remaining
-                                        // files are still added and the save still reports
-                                        // success.
+                                        // A file that fails to pack ends the save with false, and
+                                        // the previous ".cof" is kept.
                                         if (!addFileToZip(ConfigurationSettings.ConfigurationFileName + ".zip", fileDirectory, item))
                                         {
                                             System.Diagnostics.Debug.Print("ERROR : " + fileDirectory);
+                                            return false;
                                         }
                                     }                                                             
                                 }
@@ -247,7 +251,8 @@ namespace WorkspaceAddin
             {
                 // Retries while the file is still held open. Each failure waits 1000 + timer ms
                 // for timer 0..11: 12 attempts, 1000..1011 ms each, 12066 ms in total. After that
-                // the loop gives up without moving the file and the method still returns true.
+                // the loop gives up without moving the file and the method returns false; the
+                // new archive stays as the ".zip" in the current directory.
                 bool wasSuccesfull = false;
                 int timer = 0;
                 while (!wasSuccesfull)
@@ -266,8 +271,8 @@ namespace WorkspaceAddin
                         if(timer > 10)
                         {
                         
-                            wasSuccesfull = true;
                             System.Diagnostics.Debug.Print("Timout File.Move");
+                            return false;
                         }
                         else
                         {
@@ -307,8 +312,7 @@ namespace WorkspaceAddin
                         timer++;
                     }
                 }
-                // Reached even if either retry loop timed out, because both inner catches absorb
-                // every exception.
+                // Reached once the archive is moved, even if removing the temp folder timed out.
                 return true;
             }
             catch (Exception e)
@@ -497,11 +501,12 @@ namespace WorkspaceAddin
 
         private bool readXMLConfigurationFile(string TempFileDirectory, string XMLFileName)
         {
+            XmlTextReader xmlTextReader = null;
             try
             {
                 // Paths are relative to the current directory, matching where the archive was
                 // unpacked.
-                XmlTextReader xmlTextReader = new XmlTextReader(TempFileDirectory + "\\" + XMLFileName);
+                xmlTextReader = new XmlTextReader(TempFileDirectory + "\\" + XMLFileName);
                 // No external resources (DTDs, entities) are resolved while reading the file.
                 xmlTextReader.XmlResolver = null;
                 // Fresh objects are filled so the live settings are replaced only after the whole
@@ -662,7 +667,9 @@ namespace WorkspaceAddin
                     }
                     if (xmlTextReader.Name == "UserGroupLevels")
                     {
-                        xmlTextReader.Read();
+                        // An empty element (a group with no levels) has no whitespace to skip.
+                        if (!xmlTextReader.IsEmptyElement)
+                            xmlTextReader.Read();
                         while (xmlTextReader.Read())
                         {
                             if (xmlTextReader.Name == "UserGroupLevel")
@@ -706,6 +713,9 @@ namespace WorkspaceAddin
             catch (Exception e)
             {
                 System.Diagnostics.Debug.Print("ERROR ProfilFromConfigurationFile readXMLConfigurationFile: " + e.Message);
+                // The file is released so the temp folder can be deleted.
+                if (xmlTextReader != null)
+                    xmlTextReader.Close();
                 return false;
             }
 
@@ -814,13 +824,12 @@ namespace WorkspaceAddin
 
                             Stream stream = part.GetStream();
 
-                            // Part URIs keep spaces escaped as "%20". They are turned back into
-                            // spaces for the file name on disk.
-                            string exportFileName = getPathFromUriAndCreateDirectories(destResultDiretory, uUri).Replace("%20", " ");
+                            // Part URIs keep spaces and other characters escaped, e.g. "%20". They
+                            // are turned back for the file name on disk.
+                            string exportFileName = Uri.UnescapeDataString(getPathFromUriAndCreateDirectories(destResultDiretory, uUri));
 
-                            // OpenOrCreate does not truncate: an existing longer file keeps its
-                            // bytes beyond the new length.
-                            using (FileStream fileStream = new FileStream(exportFileName, System.IO.FileMode.OpenOrCreate))
+                            // Create truncates a file left from an earlier load.
+                            using (FileStream fileStream = new FileStream(exportFileName, System.IO.FileMode.Create))
                             {
 
                                 // Copies in 1 MiB chunks.

@@ -458,8 +458,8 @@ namespace WorkspaceAddin
                   // already exists or an error occurred.
                   if (!Exist)
                   {
-                        zCurrentProject.CreateDynProperty(PropertyName + "[" + (Count + 1).ToString() + "]");
-                        zCurrentProject.CreateDynProperty(PropertyName + "[" + (Count + 1).ToString() + "].Name");
+                        zCurrentProject.CreateDynProperty(PropertyName + "[" + Count.ToString() + "]");
+                        zCurrentProject.CreateDynProperty(PropertyName + "[" + Count.ToString() + "].Name");
                         zCurrentProject.set_DynProperties(PropertyName + "[" + Count.ToString() + "].Name", NewName);
                         return true;
                    }

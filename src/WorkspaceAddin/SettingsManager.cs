@@ -180,6 +180,7 @@ namespace WorkspaceAddin
         /// <returns></returns>
         public bool GetProfilFromCorrectProfil(bool isFromConfigurationFile)
         {
+            Profil previousProfil = currentProfil;
             try
             {
                 if (isFromConfigurationFile)
@@ -199,7 +200,12 @@ namespace WorkspaceAddin
                     currentProfil.InitZenonWorkspace(zenCurrentWorkspace);
                     isProfilFromConfigurationFile = false;
                 }
-                currentProfil.LoadProfil();               
+                // A profile that fails to load is dropped, and the tabs keep the previous one.
+                if (!currentProfil.LoadProfil())
+                {
+                    currentProfil = previousProfil;
+                    return false;
+                }
 
                 // The list reference is replaced, so settings set through the Tab_ properties
                 // before this call are dropped for every tab except index 0.
@@ -209,8 +215,8 @@ namespace WorkspaceAddin
             }
             catch (Exception ex)
             {
-                // Any failure leaves currentProfil already replaced, even though the call returns
-                // false.
+                // Any failure puts the previous profile back, the one the tabs still edit.
+                currentProfil = previousProfil;
                 Debug.Print("ERROR GetProfilFromCorrectProfil: " + ex.Message + " " + ex.Source);
                 return false;
             }

@@ -180,10 +180,10 @@ namespace WorkspaceAddin
                 {
                     int[] lvlold = null;
                     List<int> lvl = new List<int>();
-                    // lvlold stays null when the selected group has no entry in loadedusergroups,
-                    // and the loop below then throws.
+                    // lvlold stays null when the selected group has no entry in loadedusergroups;
+                    // then only the grid row goes, and no entry is made.
                     loadedusergroups.TryGetValue(cellsgroups[0].Value.ToString(), out lvlold);
-                    for (int i = 0; i < lvlold.Length; i++)
+                    for (int i = 0; lvlold != null && i < lvlold.Length; i++)
                     {
 
                         // Every stored level that equals the selected one is dropped, so a
@@ -197,7 +197,8 @@ namespace WorkspaceAddin
                     // The dictionary entry is replaced, not edited in place, because the stored
                     // int[] has a fixed length.
                     loadedusergroups.Remove(cellsgroups[0].Value.ToString());
-                    loadedusergroups.Add(cellsgroups[0].Value.ToString(), lvl.ToArray());
+                    if (lvlold != null)
+                        loadedusergroups.Add(cellsgroups[0].Value.ToString(), lvl.ToArray());
                 }
 
 
@@ -235,9 +236,10 @@ namespace WorkspaceAddin
             }
             catch (Exception ex)
             {
-                // Failures are only written to the debug output; the user sees no message and the
-                // cursor is still reset below.
+                // Failures are written to the debug output and shown; the cursor is still reset
+                // below.
                 Debug.Print("ERROR btnLoadFromConfigurationFile_Click:" + ex.Message + " " + ex.Source);
+                MessageBox.Show("Error: " + ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             Cursor.Current = Cursors.Default;
         }
@@ -912,8 +914,8 @@ namespace WorkspaceAddin
                     }
                     // The name comes from the edited row, the new group.
                     String usergroupname = dgvUserGroups.Rows[e.RowIndex].Cells[0].Value.ToString();
-                    // Add throws on a duplicate key; the empty catch then leaves Tag as "NewRow"
-                    // and row adding disabled.
+                    // Add throws on a duplicate key; the catch then leaves Tag as "NewRow" and
+                    // turns row adding back on.
                     loadedusergroups.Add(usergroupname, lvl.ToArray());
                     refreshGroupLevelsNames();
                     // Under Mono the current row can already be the next new group.
@@ -921,7 +923,7 @@ namespace WorkspaceAddin
                     dgvUserGroups.AllowUserToAddRows = true;
                 }
             }
-            catch { }
+            catch { dgvUserGroups.AllowUserToAddRows = true; }
 
         }
         private void dgvGroupLevels_CellEndEdit(Object sender, DataGridViewCellEventArgs e)

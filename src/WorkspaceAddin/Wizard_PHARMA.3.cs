@@ -320,10 +320,12 @@ namespace WorkspaceAddin
             {
                 try
                 {
-                    // OpenFile opens only the first selected file, and that stream is not closed
-                    // here. The loop below works from FileNames.
-                    if (theDialog.OpenFile() != null)
+                    // OpenFile opens only the first selected file, and that stream is closed at
+                    // once. The loop below works from FileNames.
+                    Stream firstFile = theDialog.OpenFile();
+                    if (firstFile != null)
                     {
+                        firstFile.Close();
                         string[] selectetFiles = theDialog.FileNames;
 
                         for (int i = 0; i < selectetFiles.Length; i++)
@@ -349,8 +351,8 @@ namespace WorkspaceAddin
                             int trys = 0;
 
                             // The copy is tried up to 8 times, with waits of 1000, 1001 and so on
-                            // up to 1007 ms between tries. After the last failure the loop gives
-                            // up silently and the entry is still added to the list box below.
+                            // up to 1007 ms between tries. The last failure is thrown on to the
+                            // error message below, and the entry is not listed.
                             while (!copysuccessful)
                             {
                                 try
@@ -366,8 +368,8 @@ namespace WorkspaceAddin
 
                                     if (trys > 6)
                                     {
-                                        copysuccessful = true;
                                         Debug.Print("Timeout Directory.Delete" + e.Message);
+                                        throw;
                                     }
                                     else
                                         copysuccessful = false;
@@ -597,7 +599,7 @@ namespace WorkspaceAddin
                             File.Delete(sourcePath + "\\" + Filename);
 
                         // delete Entry out of XML List
-                        int indexOfRemoveItem = CurrentXMLListbox.FindString(Path.GetFileNameWithoutExtension(file));
+                        int indexOfRemoveItem = CurrentXMLListbox.FindStringExact(Path.GetFileNameWithoutExtension(file));
                         if (indexOfRemoveItem >= 0)
                         {
                             CurrentXMLListbox.Items.RemoveAt(indexOfRemoveItem);

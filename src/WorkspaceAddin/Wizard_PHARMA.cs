@@ -361,6 +361,7 @@ namespace WorkspaceAddin
             {
                 System.Windows.Forms.MessageBox.Show("This is a global project. Please select another project", "ERROR", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 Close();
+                return;
             }
 
             // A project that is not checked out is treated as a multi-user project and refused,
@@ -398,9 +399,9 @@ namespace WorkspaceAddin
                 }
                 catch (Exception err)
                 {
-                    // A failure while filling the tabs is only written to the debug output; the
-                    // user sees no message.
+                    // A failure while filling the tabs is written to the debug output and shown.
                     Debug.Print("ERROR btnLoadFromProject_Click:" + err.Message + " " + err.Source);
+                    MessageBox.Show("Error: " + err.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
             }
@@ -612,7 +613,7 @@ namespace WorkspaceAddin
             int iIndex;
             iIndex = tabMenu.SelectedIndex;
 
-            if (iIndex < tabMenu.TabPages.Count)
+            if (iIndex < tabMenu.TabPages.Count - 1)
             {
                 tabMenu.SelectedIndex = iIndex + 1;
             }

@@ -98,6 +98,8 @@ namespace WorkspaceAddin.Tests
     <UserGroupLevel>0</UserGroupLevel>
     <UserGroupLevel>5</UserGroupLevel>
    </UserGroupLevels>
+   <UserGroup>Guests</UserGroup>
+   <UserGroupLevels />
    <UserGroup>Admins</UserGroup>
    <UserGroupLevels>
     <UserGroupLevel>0</UserGroupLevel>
@@ -142,10 +144,12 @@ namespace WorkspaceAddin.Tests
         {
             Host host = new Host();
             writeCof(host.Dir + "cof/Fixture.cof", "/Configuration.xml", configuration,
-                "/Screens/Main.xml", "<Screens/>", "/Reports/Audit.xrs", "<Reports/>");
+                "/Screens/Main.xml", "<Screens/>", "/Reports/Audit.xrs", "<Reports/>", "/Symbols/%C3%9Cbersicht%20A.xml", "<Symbols/>");
             host.Run(w =>
             {
                 Assert.Equal(new[] { "Fixture" }, w.Items("lstCofFiles"));
+                // A working folder that lost a template folder gets it back.
+                Directory.Delete(w.Controller.GetWorkingFolder() + "/Reports", true);
                 w.Page("Settings");
                 w.Select("lstCofFiles", "Fixture");
                 w.Click("btnLoadFromConfigurationFile");
@@ -167,9 +171,11 @@ namespace WorkspaceAddin.Tests
                 Assert.Equal(2, w.Get<DataGridView>("dgvUserLevelList").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 Assert.Equal("Operator", w.Get<DataGridView>("dgvUserLevelList").Rows[0].Cells[1].Value);
                 Assert.Equal("0:Operator,5:", levels(w, 0));
-                Assert.Equal("0:Operator,40:", levels(w, 1));
+                Assert.Equal("", levels(w, 1));
+                Assert.Equal("0:Operator,40:", levels(w, 2));
                 Assert.Equal(new[] { "Main" }, w.Items("lstScreensProject"));
                 Assert.Equal(new[] { "Audit" }, w.Items("lstReportsProject"));
+                Assert.Equal(new[] { "Übersicht A" }, w.Items("lstSymbolsProject"));
                 Assert.Empty(w.Items("lstDatatypesProject"));
                 Assert.Equal("not selected", w.Text("lblProjectLoaded"));
             });
@@ -277,6 +283,18 @@ namespace WorkspaceAddin.Tests
             }, dialogs);
             Assert.Empty(Directory.GetFiles(host.Dir + "cof"));
             Assert.Equal(new[] { "Please enter a name for the configuration file", "Please select a directory for the file storage" }, dialogs.Messages);
+
+            // A working folder gone since it was chosen: the archive can't be put there, and the
+            // save says so once its retries are over.
+            new GeneralSettings("Test").ConfigurationDirectory = host.Dir + "cof";
+            host.Run(w =>
+            {
+                Directory.Delete(host.Dir + "cof");
+                w.Page("Finish");
+                w.Type("txtConfigFileName", "Gone");
+                w.Click("btnSaveConfigAsZIP");
+                Assert.Equal("Error SetProfilToCorrectDestination", w.Text("lblMessage"));
+            });
         }
     }
 }

@@ -59,6 +59,24 @@ namespace WorkspaceAddin.Tests
                 "The name Staff already exist in the List!\nPlease select a new Name",
                 "The name 0 already exist in the List!\nPlease select a new Name",
                 "It is not allowed to delete the Level 0" }, dialogs.Messages);
+
+            // A group renamed by typing, with no click first, has no stored levels under its new
+            // name: deleting a level typed for it removes just that row.
+            Host host = new Host();
+            host.Project.Passwords().CreateUserGroup("Ops", 0).set_DynProperties("UserGroupLevel0", 33L);
+            host.Run(w =>
+            {
+                w.Page("Settings");
+                w.Click("btnFromProject");
+                w.Page("User groups");
+                DataGridView levels = w.Get<DataGridView>("dgvGroupLevels");
+                w.Edit("dgvUserGroups", 0, 0, "Crew");
+                w.ClickCell("dgvUserGroups", 0, 0);
+                w.Edit("dgvGroupLevels", levels.NewRowIndex, 0, "7");
+                levels.CurrentCell = levels.Rows[0].Cells[0];
+                w.Click("btnDeleteUserGroupsLevel");
+                Assert.Equal("", column(levels, 0));
+            });
         }
     }
 }
