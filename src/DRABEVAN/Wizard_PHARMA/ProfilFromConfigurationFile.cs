@@ -50,12 +50,17 @@ namespace DRABEVAN.Wizard_PHARMA
 
             #region first step -> unzip the Configuration.xml file from .cof file and read it to extract datas
 			// Unzip in a tempo folder the selected .cof file to load the Configuration.xml file and extract the datas
-            decompressZipAndLoadFiles(ConfigurationDirectory + "\\" + ConfigurationFileName, ConfigurationFileName);
+            bool isUnpacked = decompressZipAndLoadFiles(ConfigurationDirectory + "\\" + ConfigurationFileName, ConfigurationFileName);
 
             // Delete the tempo ZIP
             File.Delete(ConfigurationFileName + ".zip");
-            // Read the Configuration.xml file and store the data in the settings objects
-            readXMLConfigurationFile(TempzipDirectory, CONFIGURATION_XML_FILE);
+            // Read the Configuration.xml file and store the data in the settings objects; on a failure nothing is loaded
+            if (!isUnpacked || !readXMLConfigurationFile(TempzipDirectory, CONFIGURATION_XML_FILE))
+            {
+                if (Directory.Exists(TempzipDirectory))
+                    Directory.Delete(TempzipDirectory, true);
+                return false;
+            }
             #endregion      
 
             #region second step -> Load the xml and template files
@@ -73,7 +78,8 @@ namespace DRABEVAN.Wizard_PHARMA
                             // source --> All the files in the target subdirectory (.xml files and templates)
                             string[] DirectoryFiles = Directory.GetFiles(TempzipDirectory + "\\" + subdirectoryCategory);
 
-                            // First delete all the files of the local subdirectory
+                            // First delete all the files of the local subdirectory (created when missing)
+                            Directory.CreateDirectory(Path.GetFullPath(workingFolderName) + "\\" + subdirectoryCategory);
                             string[] LocalDirectoryFiles = Directory.GetFiles(Path.GetFullPath(workingFolderName) + "\\" + subdirectoryCategory);
                             if (LocalDirectoryFiles.Length >= 0)
                                 for (int i = 0; i < LocalDirectoryFiles.Length; i++)
@@ -164,6 +170,7 @@ namespace DRABEVAN.Wizard_PHARMA
                                             if (!addFileToZip(mysettings.ConfigurationFileName + ".zip", FileFullPath, subdirectoryCategory))
                                             {
                                                 Debug.Print("ERROR : " + FileFullPath);
+                                                return false;
                                             }
                                     }
                             }
@@ -196,8 +203,8 @@ namespace DRABEVAN.Wizard_PHARMA
                         System.Threading.Thread.Sleep(1000 + Count);
                         if (Count > 10)
                         {
-                            Done = true;
                             Debug.Print("Timout File.Move");
+                            return false;
                         }
                         else
                         {
@@ -409,9 +416,10 @@ namespace DRABEVAN.Wizard_PHARMA
 
         private bool readXMLConfigurationFile(string TempFileDirectory, string XMLFileName)
         {
+            XmlTextReader reader = null;
             try
             {
-                XmlTextReader reader = new XmlTextReader(TempFileDirectory + "\\" + XMLFileName);
+                reader = new XmlTextReader(TempFileDirectory + "\\" + XMLFileName);
                 reader.XmlResolver = null;
                 reader.DtdProcessing = DtdProcessing.Prohibit;
                 ProjectProperties mysettings = new ProjectProperties("ProjectProperties_Config");
@@ -532,7 +540,8 @@ namespace DRABEVAN.Wizard_PHARMA
                     }
                     if (reader.Name == "UserGroupLevels")
                     {
-                        reader.Read();
+                        if (!reader.IsEmptyElement)                                     // <UserGroupLevels /> of a group with no levels
+                            reader.Read();
 
                         while (reader.Read())
                         {
@@ -570,6 +579,8 @@ namespace DRABEVAN.Wizard_PHARMA
             catch (Exception ex)
             {
                 System.Diagnostics.Debug.Print("ERROR ProfilFromConfigurationFile readXMLConfigurationFile: " + ex.Message);
+                if (reader != null)
+                    reader.Close();
                 return false;
             }
         }
@@ -661,7 +672,7 @@ namespace DRABEVAN.Wizard_PHARMA
                         if (zip.PartExists(uri))
                         {
                             Stream source = ((ZipPackagePart)zip.GetPart(uri)).GetStream();
-                            using (FileStream outputStream = new FileStream(getPathFromUriAndCreateDirectories(destResultDiretory, uri).Replace("%20", " "), FileMode.OpenOrCreate))
+                            using (FileStream outputStream = new FileStream(Uri.UnescapeDataString(getPathFromUriAndCreateDirectories(destResultDiretory, uri)), FileMode.Create))
                             {
                                 var buffer = new byte[1048576];
                                 int read;

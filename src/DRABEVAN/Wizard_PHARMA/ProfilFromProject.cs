@@ -464,8 +464,8 @@ namespace DRABEVAN.Wizard_PHARMA
                 }
                 if (!lBLn_ClassAlreadyExistsName)
                 {
-                    zCurrentProject.CreateDynProperty(lAlarmType + "[" + (lAnzahlAlarmType + 1) + "]");
-                    zCurrentProject.CreateDynProperty(lAlarmType + "[" + (lAnzahlAlarmType + 1) + "]" + ".Name");
+                    zCurrentProject.CreateDynProperty(lAlarmType + "[" + lAnzahlAlarmType + "]");
+                    zCurrentProject.CreateDynProperty(lAlarmType + "[" + lAnzahlAlarmType + "]" + ".Name");
                     zCurrentProject.set_DynProperties(lAlarmType + "[" + lAnzahlAlarmType + "]" + ".Name", NewName);
                     return true;
                 }
@@ -480,8 +480,8 @@ namespace DRABEVAN.Wizard_PHARMA
 
         /// <summary>
         /// Parses "level=name" pairs separated by ';'. For example, "1=Admin;2=Operator" gives
-        /// {1:"Admin", 2:"Operator"}. An empty string, a pair without '=', a non-numeric level or a
-        /// repeated level throws to the caller. Any other property name returns an empty
+        /// {1:"Admin", 2:"Operator"}. An empty string gives an empty list; a pair without '=', a
+        /// non-numeric level or a repeated level throws to the caller. Any other property name returns an empty
         /// dictionary.
         /// </summary>
         private Dictionary<int, string> getUserLevelListFromString(IProject CurrentProject, String DynPropertyName)
@@ -490,7 +490,7 @@ namespace DRABEVAN.Wizard_PHARMA
             Dictionary<int, string> lDicUserLevelListReturn = new Dictionary<int, string>();
             if (DynPropertyName == "UserLevelList")
             {
-                String[] lStringArray_UserLevelList = CurrentProject.get_DynProperties(DynPropertyName).ToString().Split(';');
+                String[] lStringArray_UserLevelList = CurrentProject.get_DynProperties(DynPropertyName).ToString().Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (String lString in lStringArray_UserLevelList)
                 {
                     String[] lStringArray_Level = lString.Split('=');
@@ -617,7 +617,7 @@ namespace DRABEVAN.Wizard_PHARMA
 
         /// <summary>
         /// Turns the four 32-bit level words back into level numbers. Each word is tested from bit
-        /// 32 down to bit 1, and the word's offset (0, 32, 64 or 96) is added. For example, Level0
+        /// 31 down to bit 0, and the word's offset (0, 32, 64 or 96) is added. For example, Level0
         /// = 6 gives levels 2 and 1.
         /// </summary>
         private List<int> getUserLevelList(IUserGroup UserGroup)
@@ -632,13 +632,14 @@ namespace DRABEVAN.Wizard_PHARMA
             for (int i = 0; i < 4; i++)
             {
                 long lLong_UserLevel = lUInt_Level[i];
-                for (int j = 32; j > 0; j--)
+                for (int j = 31; j >= 0; j--)
                 {
                     long lLong_UserLevelTemp = lLong_UserLevel - (long)Math.Pow(2, j);
                     if (lLong_UserLevelTemp == 0)
                     {
                         int lInt_Level = Convert.ToInt32(j + lInt_ZA[i]);
                         lInt_UserLevelList.Add(lInt_Level);
+                        lLong_UserLevel = lLong_UserLevelTemp;
                     }
                     else if (lLong_UserLevelTemp > 0)
                     {
@@ -648,8 +649,10 @@ namespace DRABEVAN.Wizard_PHARMA
                     }
                 }
             }
-            // Level 0 is always added, and the list is returned sorted in ascending order.
-            lInt_UserLevelList.Add(0);
+            // Level 0 is added when the words do not hold it, and the list is returned sorted in
+            // ascending order.
+            if (!lInt_UserLevelList.Contains(0))
+                lInt_UserLevelList.Add(0);
             lInt_UserLevelList.Sort();
             return lInt_UserLevelList;
         }

@@ -199,6 +199,7 @@ namespace DRABEVAN.Wizard_PHARMA
         /// profil depending on chosen method.</param>
         public bool GetProfilFromCorrectProfil(bool isFromConfigurationFile)
         {
+            Profil previousProfil = currentProfil;
             try
             {
                 if (isFromConfigurationFile)
@@ -220,7 +221,12 @@ namespace DRABEVAN.Wizard_PHARMA
                     isProfilFromConfigurationFile = false;
                 }
 
-                currentProfil.LoadProfil();
+                // A profile that fails to load is dropped; the tabs keep the previous one.
+                if (!currentProfil.LoadProfil())
+                {
+                    currentProfil = previousProfil;
+                    return false;
+                }
                 // Rebinds the tab list to the newly loaded profile's list, so later tab edits go
                 // to the new profile.
                 lstWizardSettings = currentProfil.ListSettings;
@@ -231,9 +237,9 @@ namespace DRABEVAN.Wizard_PHARMA
             catch (Exception exception)
             {
 
-                // Any failure, including an empty settings list at index 0, is only logged and
-                // reported as false; currentProfil may already point to the new, half-loaded
-                // profile.
+                // Any failure, including an empty settings list at index 0, is logged and reported
+                // as false; the previous profile, the one the tabs still edit, is put back.
+                currentProfil = previousProfil;
                 Debug.Print("ERROR GetProfilFromCorrectProfil: " + exception.Message + " " + exception.Source);
 
                 return false;
@@ -448,6 +454,11 @@ namespace DRABEVAN.Wizard_PHARMA
                 {          
                     // Delete the Folder
                     Directory.Delete(workingFolderName, true);
+                    return true;
+                }
+                catch (DirectoryNotFoundException)
+                {
+                    // Nothing to delete.
                     return true;
                 }
                 catch (System.Exception exc)
