@@ -480,9 +480,9 @@ namespace DRABEVAN.Wizard_PHARMA
 
         /// <summary>
         /// Parses "level=name" pairs separated by ';'. For example, "1=Admin;2=Operator" gives
-        /// {1:"Admin", 2:"Operator"}. An empty string gives an empty list; a pair without '=', a
-        /// non-numeric level or a repeated level throws to the caller. Any other property name returns an empty
-        /// dictionary.
+        /// {1:"Admin", 2:"Operator"}. An empty string gives an empty dictionary; a pair without
+        /// '=', a non-numeric level or a repeated level throws to the caller. Any other property
+        /// name returns an empty dictionary.
         /// </summary>
         private Dictionary<int, string> getUserLevelListFromString(IProject CurrentProject, String DynPropertyName)
         {
