@@ -298,8 +298,8 @@ namespace WorkspaceAddin
         private bool importTemplates(string FileDialogFilter, string TemplateName, ListBox CurrentListbox)
         {
             // The target is the PharmaWizard template folder under the project directory. The copy
-            // fails if that folder does not exist, and a copy that fails is dropped after the
-            // retries.
+            // fails if that folder does not exist, and a copy that fails after the retries is
+            // shown as an error.
             string sourcePath = myZenWork.Application.get_zenOnPath(tpZenPathType.zenProjectDir) +
                 "Templates" + "\\" + "PharmaWizard" + "\\" + TemplateName;
 
