@@ -35,10 +35,10 @@ namespace WorkspaceAddin
                     lstSettings[0] = new GeneralSettings("GeneralSettings_Project");
                     // Each getter returns null if its own read fails, so a slot can be null even
                     // when this method returns true.
-                    lstSettings[1] = getCurrentProjectProperties();
-                    lstSettings[2] = getCurrentUserAdministration();
-                    lstSettings[3] = getCurrentCelAlarms();
-                    lstSettings[4] = getCurrentTemplates();
+                    lstSettings[(int)enGeneralSettingsPosition.iProjectProperties] = getCurrentProjectProperties();
+                    lstSettings[(int)enGeneralSettingsPosition.iUserAdministration] = getCurrentUserAdministration();
+                    lstSettings[(int)enGeneralSettingsPosition.iCelAlarms] = getCurrentCelAlarms();
+                    lstSettings[(int)enGeneralSettingsPosition.iDefaultTemplates] = getCurrentTemplates();
 
                     return true;
                 }
@@ -228,7 +228,7 @@ namespace WorkspaceAddin
         {
             try
             {
-                ProjectProperties loaded = (ProjectProperties)this.ListSettings[1];
+                ProjectProperties loaded = (ProjectProperties)this.ListSettings[(int)enGeneralSettingsPosition.iProjectProperties];
 
                 zCurrentProject.set_DynProperties("Author", loaded.Author);
                 zCurrentProject.set_DynProperties("Manager", loaded.Manager);
@@ -275,7 +275,7 @@ namespace WorkspaceAddin
         {
             try
             {
-                UserAdministration loaded = (UserAdministration)this.ListSettings[2];
+                UserAdministration loaded = (UserAdministration)this.ListSettings[(int)enGeneralSettingsPosition.iUserAdministration];
 
                 zCurrentProject.set_DynProperties("DelUser", Convert.ToInt32(loaded.DelUser));
                 zCurrentProject.set_DynProperties("PWValid", loaded.PWValid);
@@ -315,7 +315,7 @@ namespace WorkspaceAddin
         {
             try
             {
-                CelAlarms loaded = (CelAlarms)this.ListSettings[3];
+                CelAlarms loaded = (CelAlarms)this.ListSettings[(int)enGeneralSettingsPosition.iCelAlarms];
 
                 // CELAdminActive stays on while the alarm classes and groups are added. It is
                 // cleared at the end only if the profile has it off.

@@ -307,26 +307,26 @@ namespace WorkspaceAddin
 
         public ProjectProperties Tab_ProjectProperties
         {
-            get { return (ProjectProperties)lstWizardSettings[1]; }
-            set { lstWizardSettings[1] = value; }
+            get { return (ProjectProperties)lstWizardSettings[(int)enGeneralSettingsPosition.iProjectProperties]; }
+            set { lstWizardSettings[(int)enGeneralSettingsPosition.iProjectProperties] = value; }
         }
 
         public UserAdministration Tab_UserAdministration
         {
-            get { return (UserAdministration)lstWizardSettings[2]; }
-            set { lstWizardSettings[2] = value; }
+            get { return (UserAdministration)lstWizardSettings[(int)enGeneralSettingsPosition.iUserAdministration]; }
+            set { lstWizardSettings[(int)enGeneralSettingsPosition.iUserAdministration] = value; }
         }
 
         public CelAlarms Tab_CelAlarm
         {
-            get { return (CelAlarms)lstWizardSettings[3]; }
-            set { lstWizardSettings[3] = value; }
+            get { return (CelAlarms)lstWizardSettings[(int)enGeneralSettingsPosition.iCelAlarms]; }
+            set { lstWizardSettings[(int)enGeneralSettingsPosition.iCelAlarms] = value; }
         }
 
         public Templates Tab_Templates
         {
-            get { return (Templates)lstWizardSettings[4]; }
-            set { lstWizardSettings[4] = value; }
+            get { return (Templates)lstWizardSettings[(int)enGeneralSettingsPosition.iDefaultTemplates]; }
+            set { lstWizardSettings[(int)enGeneralSettingsPosition.iDefaultTemplates] = value; }
         }
         #endregion
         

@@ -270,11 +270,11 @@ namespace DRABEVAN.Wizard_PHARMA
                 System.IO.Directory.CreateDirectory(TempFileDirectory);
                 using (XmlWriter writer = XmlWriter.Create(TempFileDirectory + "\\" + XMLFileName, mysettings))
                 {
-                    ProjectProperties mySettings = (ProjectProperties)lstSettings[1];
+                    ProjectProperties mySettings = (ProjectProperties)lstSettings[(int)SettingLevelIndex.ProjectProperties];
 
-                    UserAdministration myUserAdministration = (UserAdministration)lstSettings[2];
+                    UserAdministration myUserAdministration = (UserAdministration)lstSettings[(int)SettingLevelIndex.UserAdministration];
 
-                    CelAlarms myCelAlarms = (CelAlarms)lstSettings[3];
+                    CelAlarms myCelAlarms = (CelAlarms)lstSettings[(int)SettingLevelIndex.AlarmsAndCel];
 
                     writer.WriteComment("Project configuration");
                     writer.WriteStartElement("Configuration");

@@ -27,12 +27,12 @@ namespace DRABEVAN.Wizard_PHARMA
                 if (zCurrentWorkspace.ActiveDocument != null)
                 {
                     zCurrentProject = zCurrentWorkspace.ActiveDocument;
-                    lstSettings[0] = new GeneralSettings("GeneralSettings_Project");
+                    lstSettings[(int)SettingLevelIndex.GeneralSettings] = new GeneralSettings("GeneralSettings_Project");
 
-                    lstSettings[1] = getCurrentProjectProperties();
-                    lstSettings[2] = getCurrentUserAdministration();
-                    lstSettings[3] = getCurrentCelAlarms();
-                    lstSettings[4] = getCurrentTemplates();
+                    lstSettings[(int)SettingLevelIndex.ProjectProperties] = getCurrentProjectProperties();
+                    lstSettings[(int)SettingLevelIndex.UserAdministration] = getCurrentUserAdministration();
+                    lstSettings[(int)SettingLevelIndex.AlarmsAndCel] = getCurrentCelAlarms();
+                    lstSettings[(int)SettingLevelIndex.Templates] = getCurrentTemplates();
                     
                     return true;
                 }
@@ -221,7 +221,7 @@ namespace DRABEVAN.Wizard_PHARMA
         {
             try
             {
-                ProjectProperties zProjektProperties = (ProjectProperties)ListSettings[1];
+                ProjectProperties zProjektProperties = (ProjectProperties)ListSettings[(int)SettingLevelIndex.ProjectProperties];
 
                 zCurrentProject.set_DynProperties("Author", zProjektProperties.Author);
                 zCurrentProject.set_DynProperties("Manager", zProjektProperties.Manager);
@@ -274,7 +274,7 @@ namespace DRABEVAN.Wizard_PHARMA
         {
             try
             {
-                UserAdministration zUserAdministration = (UserAdministration)ListSettings[2];
+                UserAdministration zUserAdministration = (UserAdministration)ListSettings[(int)SettingLevelIndex.UserAdministration];
 
                 zCurrentProject.set_DynProperties("DelUser", Convert.ToInt32(zUserAdministration.DelUser));
                 zCurrentProject.set_DynProperties("PWValid", zUserAdministration.PWValid);
@@ -324,7 +324,7 @@ namespace DRABEVAN.Wizard_PHARMA
         {
             try
             {
-                CelAlarms zCelAlarms = (CelAlarms)ListSettings[3];
+                CelAlarms zCelAlarms = (CelAlarms)ListSettings[(int)SettingLevelIndex.AlarmsAndCel];
                 zCurrentProject.set_DynProperties("CELAdminActive", 1);
                 zCurrentProject.set_DynProperties("CELSpontan", Convert.ToInt32(zCelAlarms.CELSpontan));
                 zCurrentProject.set_DynProperties("CELSysMsgPrint", Convert.ToInt32(zCelAlarms.CELSysMsgPrint));

@@ -209,7 +209,7 @@ namespace DRABEVAN.Wizard_PHARMA
                     currentProfil = new ProfilFromConfigurationFile(workingFolderName, subdirectories);
                     // Only index 0 (general settings) is kept; the other tabs are replaced by
                     // whatever LoadProfil reads.
-                    currentProfil.ListSettings[0] = lstWizardSettings[0];
+                    currentProfil.ListSettings[TAB_GENERALSETTINGS] = lstWizardSettings[TAB_GENERALSETTINGS];
                     isProfilFromConfigurationFile = true;
                 }
                 else
