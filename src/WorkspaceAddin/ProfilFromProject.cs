@@ -292,7 +292,7 @@ namespace WorkspaceAddin
                 {
                     zCurrentProject.set_DynProperties("UseActiveDirectory", loaded.UseActiveDirectory);
                 }
-                zCurrentProject.set_DynProperties("AutoLogout", Convert.ToBoolean(loaded.AutoLogout));
+                zCurrentProject.set_DynProperties("AutoLogout", loaded.AutoLogout);
                 zCurrentProject.set_DynProperties("AutoLogoutTime", loaded.AutoLogoutTime);
                 // TempLogin is cleared first and set to 1 only if the profile enables it.
                 zCurrentProject.set_DynProperties("TempLogin", 0);
@@ -324,14 +324,14 @@ namespace WorkspaceAddin
                 zCurrentProject.set_DynProperties("CELSysMsgPrint", Convert.ToInt32(loaded.CELSysMsgPrint));
                 zCurrentProject.set_DynProperties("EditSignature", Convert.ToInt32(loaded.EditSignature));
                 zCurrentProject.set_DynProperties("CELLongDynLimits", Convert.ToInt32(loaded.CELLongDynLimits));
-                zCurrentProject.set_DynProperties("CELTextLen", Convert.ToInt32(loaded.CELTextLen));
-                zCurrentProject.set_DynProperties("CELMemCount", Convert.ToInt32(loaded.CELMemCount));
-                zCurrentProject.set_DynProperties("SaveCelStack", Convert.ToBoolean(loaded.SaveCelStack));
-                zCurrentProject.set_DynProperties("CelOnlyStack", Convert.ToInt32(loaded.CelOnlyStack));
-                zCurrentProject.set_DynProperties("AlarmCELAcknowledge", Convert.ToBoolean(loaded.AlarmCELAcknowledge));
-                zCurrentProject.set_DynProperties("CELPokeAck", Convert.ToBoolean(loaded.CELPokeAck));
-                zCurrentProject.set_DynProperties("RecipeWriteToCEL", Convert.ToInt32(loaded.RecipeWriteToCEL));
-                zCurrentProject.set_DynProperties("RecipeChangeToCEL", Convert.ToInt32(loaded.RecipeChangeToCEL));
+                zCurrentProject.set_DynProperties("CELTextLen", loaded.CELTextLen);
+                zCurrentProject.set_DynProperties("CELMemCount", loaded.CELMemCount);
+                zCurrentProject.set_DynProperties("SaveCelStack", loaded.SaveCelStack);
+                zCurrentProject.set_DynProperties("CelOnlyStack", loaded.CelOnlyStack);
+                zCurrentProject.set_DynProperties("AlarmCELAcknowledge", loaded.AlarmCELAcknowledge);
+                zCurrentProject.set_DynProperties("CELPokeAck", loaded.CELPokeAck);
+                zCurrentProject.set_DynProperties("RecipeWriteToCEL", loaded.RecipeWriteToCEL);
+                zCurrentProject.set_DynProperties("RecipeChangeToCEL", loaded.RecipeChangeToCEL);
 
                 List<string> AlarmCls = loaded.AlarmClasses;
                 List<string> AlarmGrps = loaded.AlarmGroups;
@@ -644,7 +644,7 @@ namespace WorkspaceAddin
                     long l2 = l - Convert.ToInt64(System.Math.Pow(2, j));
                     if (l2 >= 0)
                     {
-                        int z = Convert.ToInt32(j + TrueResult[i]);
+                        int z = j + TrueResult[i];
                         result.Add(z);
                         l = l2;
                     }

@@ -13,7 +13,7 @@ namespace WorkspaceAddin
         public string ConfigurationDirectory
         {
             get { return ((string)(this["ConfigurationDirectory"])); }
-            set { this["ConfigurationDirectory"] = (string)value; }
+            set { this["ConfigurationDirectory"] = value; }
         }
 
         [UserScopedSetting()]
@@ -21,7 +21,7 @@ namespace WorkspaceAddin
         public string ConfigurationZipFileName
         {
             get { return ((string)(this["ConfigurationZipFileName"])); }
-            set { this["ConfigurationZipFileName"] = (string)value; }
+            set { this["ConfigurationZipFileName"] = value; }
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace WorkspaceAddin
         public bool LoadDefaultTemplates
         {
             get { return ((bool)(this["LoadDefaultTemplates"])); }
-            set { this["LoadDefaultTemplates"] = (bool)value; }
+            set { this["LoadDefaultTemplates"] = value; }
         }
     }
 }

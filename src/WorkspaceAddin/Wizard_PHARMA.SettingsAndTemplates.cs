@@ -74,8 +74,8 @@ namespace WorkspaceAddin
                 sController.Tab_CelAlarm.CelOnlyStack = cboCelOnlyStack.SelectedIndex;
                 sController.Tab_CelAlarm.AlarmCELAcknowledge = chkAlarmCELAcknowledge.Checked;
                 sController.Tab_CelAlarm.CELPokeAck = chkCELPokeAck.Checked;
-                sController.Tab_CelAlarm.RecipeWriteToCEL = Convert.ToInt32(cboRecipeWriteToCEL.SelectedIndex);
-                sController.Tab_CelAlarm.RecipeChangeToCEL = Convert.ToInt32(cboRecipeChangeToCEL.SelectedIndex);
+                sController.Tab_CelAlarm.RecipeWriteToCEL = cboRecipeWriteToCEL.SelectedIndex;
+                sController.Tab_CelAlarm.RecipeChangeToCEL = cboRecipeChangeToCEL.SelectedIndex;
 
                 // The list is cleared and refilled from the list box, so it always mirrors the
                 // list box exactly, in order and including duplicates.
@@ -94,14 +94,14 @@ namespace WorkspaceAddin
                 sController.Tab_UserAdministration.MinPwLength = Convert.ToInt32(txtMinPwLength.Text);
                 sController.Tab_UserAdministration.UserTries = Convert.ToInt32(txtUserTries.Text);
                 sController.Tab_UserAdministration.PasswordTries = Convert.ToInt32(txtPasswordTries.Text);
-                sController.Tab_UserAdministration.UseActiveDirectory = Convert.ToInt32(cboADAM.SelectedIndex);
+                sController.Tab_UserAdministration.UseActiveDirectory = cboADAM.SelectedIndex;
                 sController.Tab_UserAdministration.ADAM = txtADAM.Text;
                 sController.Tab_UserAdministration.ADAMUser = txtADAMUser.Text;
                 sController.Tab_UserAdministration.ADAMPwd = txtADAMPwd.Text;
                 sController.Tab_UserAdministration.AutoLogout = chkAutoLogout.Checked;
                 sController.Tab_UserAdministration.AutoLogoutTime = Convert.ToInt32(txtLogOutTime.Text);
                 sController.Tab_UserAdministration.TempLogin = chkTempLogin.Checked;
-                sController.Tab_UserAdministration.DisabledButtonStyle = Convert.ToInt32(cboDisabledButtonStyle.SelectedIndex);
+                sController.Tab_UserAdministration.DisabledButtonStyle = cboDisabledButtonStyle.SelectedIndex;
 
                 // The keys are the level numbers shown in column 0. Cells[1].Value must be
                 // non-null in every row, or ToString throws and the save fails.

@@ -293,7 +293,7 @@ namespace DRABEVAN.Wizard_PHARMA
                     zCurrentProject.set_DynProperties("UseActiveDirectory", zUserAdministration.UseActiveDirectory);
                 }
 
-                zCurrentProject.set_DynProperties("AutoLogout", Convert.ToBoolean(zUserAdministration.AutoLogout));
+                zCurrentProject.set_DynProperties("AutoLogout", zUserAdministration.AutoLogout);
                 zCurrentProject.set_DynProperties("AutoLogoutTime", zUserAdministration.AutoLogoutTime);
 
                 // TempLogin is written as 0 and raised to 1 below only when the profile enables
@@ -330,16 +330,16 @@ namespace DRABEVAN.Wizard_PHARMA
                 zCurrentProject.set_DynProperties("CELSysMsgPrint", Convert.ToInt32(zCelAlarms.CELSysMsgPrint));
                 zCurrentProject.set_DynProperties("EditSignature", Convert.ToInt32(zCelAlarms.EditSignature));
                 zCurrentProject.set_DynProperties("CELLongDynLimits", Convert.ToInt32(zCelAlarms.CELLongDynLimits));
-                zCurrentProject.set_DynProperties("CELTextLen", Convert.ToInt32(zCelAlarms.CELTextLen));
-                zCurrentProject.set_DynProperties("CELMemCount", Convert.ToInt32(zCelAlarms.CELMemCount));
+                zCurrentProject.set_DynProperties("CELTextLen", zCelAlarms.CELTextLen);
+                zCurrentProject.set_DynProperties("CELMemCount", zCelAlarms.CELMemCount);
                 
-                zCurrentProject.set_DynProperties("SaveCelStack", Convert.ToBoolean(zCelAlarms.SaveCelStack));
-                zCurrentProject.set_DynProperties("CelOnlyStack", Convert.ToInt32(zCelAlarms.CelOnlyStack));
-                zCurrentProject.set_DynProperties("AlarmCELAcknowledge", Convert.ToBoolean(zCelAlarms.AlarmCELAcknowledge));
-                zCurrentProject.set_DynProperties("CELPokeAck", Convert.ToBoolean(zCelAlarms.CELPokeAck));
+                zCurrentProject.set_DynProperties("SaveCelStack", zCelAlarms.SaveCelStack);
+                zCurrentProject.set_DynProperties("CelOnlyStack", zCelAlarms.CelOnlyStack);
+                zCurrentProject.set_DynProperties("AlarmCELAcknowledge", zCelAlarms.AlarmCELAcknowledge);
+                zCurrentProject.set_DynProperties("CELPokeAck", zCelAlarms.CELPokeAck);
                 
-                zCurrentProject.set_DynProperties("RecipeWriteToCEL", Convert.ToInt32(zCelAlarms.RecipeWriteToCEL));
-                zCurrentProject.set_DynProperties("RecipeChangeToCEL", Convert.ToInt32(zCelAlarms.RecipeChangeToCEL));
+                zCurrentProject.set_DynProperties("RecipeWriteToCEL", zCelAlarms.RecipeWriteToCEL);
+                zCurrentProject.set_DynProperties("RecipeChangeToCEL", zCelAlarms.RecipeChangeToCEL);
                 List<string> zLstString_Classes = zCelAlarms.AlarmClasses;
                 List<string> zLstString_Groups = zCelAlarms.AlarmGroups;
                 // Classes (type 1) are created before groups (type 2). Names already present in
@@ -637,13 +637,13 @@ namespace DRABEVAN.Wizard_PHARMA
                     long lLong_UserLevelTemp = lLong_UserLevel - (long)Math.Pow(2, j);
                     if (lLong_UserLevelTemp == 0)
                     {
-                        int lInt_Level = Convert.ToInt32(j + lInt_ZA[i]);
+                        int lInt_Level = j + lInt_ZA[i];
                         lInt_UserLevelList.Add(lInt_Level);
                         lLong_UserLevel = lLong_UserLevelTemp;
                     }
                     else if (lLong_UserLevelTemp > 0)
                     {
-                        int lInt_Level = Convert.ToInt32(j + lInt_ZA[i]);
+                        int lInt_Level = j + lInt_ZA[i];
                         lInt_UserLevelList.Add(lInt_Level);
                         lLong_UserLevel = lLong_UserLevelTemp;
                     }

@@ -337,7 +337,7 @@ namespace DRABEVAN.Wizard_PHARMA
             }
             set
             {
-                lstWizardSettings[TAB_GENERALSETTINGS] = (Settings)value;
+                lstWizardSettings[TAB_GENERALSETTINGS] = value;
             }
 
         }
@@ -353,7 +353,7 @@ namespace DRABEVAN.Wizard_PHARMA
             }
             set
             {
-                lstWizardSettings[TAB_PROJECTPROPERTIES] = (Settings)value;
+                lstWizardSettings[TAB_PROJECTPROPERTIES] = value;
             }
 
         }
@@ -369,7 +369,7 @@ namespace DRABEVAN.Wizard_PHARMA
             }
             set
             {
-                lstWizardSettings[TAB_USER_ADMINISTRATION] = (Settings)value;
+                lstWizardSettings[TAB_USER_ADMINISTRATION] = value;
             }
 
         }
@@ -385,7 +385,7 @@ namespace DRABEVAN.Wizard_PHARMA
             }
             set
             {
-                lstWizardSettings[TAB_CELALARMS] = (Settings)value;
+                lstWizardSettings[TAB_CELALARMS] = value;
             }
 
         }
@@ -401,7 +401,7 @@ namespace DRABEVAN.Wizard_PHARMA
             }
             set
             {
-                lstWizardSettings[TAB_TEMPLATES] = (Settings)value;
+                lstWizardSettings[TAB_TEMPLATES] = value;
             }
 
         }
