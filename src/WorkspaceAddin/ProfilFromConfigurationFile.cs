@@ -483,10 +483,6 @@ namespace WorkspaceAddin
                     // file complete before it is packed.
                     xmlwriteduserlist.Close();
                 }
-                // Reset xml writer
-
-                xmlWriterSttings = null;
-
                 // Reaching this line means the whole file was written. Any exception above returns
                 // false instead.
                 return true;
@@ -773,11 +769,9 @@ namespace WorkspaceAddin
             long bufferSize = inputStream.Length < BUFFER_SIZE ? inputStream.Length : BUFFER_SIZE;
             byte[] buffer = new byte[Convert.ToInt32(bufferSize)];
             int bytesRead = 0;
-            long bytesWritten = 0;
             while ((bytesRead = inputStream.Read(buffer, 0, buffer.Length)) != 0)
             {
                 outputStream.Write(buffer, 0, bytesRead);
-                bytesWritten += bufferSize;
             }
         }
         //________________________________________________________________________________
@@ -787,15 +781,14 @@ namespace WorkspaceAddin
             try
             {
                 //Open the Zip archive using System.IO.Packaging.Package
-                string zipFileName = ZIPFile;
                 // The caller deletes this folder by the same name after loading.
                 string destResultDiretory = System.IO.Path.GetFullPath(DestinationDirectory + "_Temp");
                 System.IO.Directory.CreateDirectory(destResultDiretory);
 
-                string strTempNameOnly = System.IO.Path.GetFileName(zipFileName);
+                string strTempNameOnly = System.IO.Path.GetFileName(ZIPFile);
                 // The ".cof" is copied into the current directory and renamed to ".zip". Copy
                 // throws if a file of that name is already there.
-                System.IO.File.Copy(zipFileName + ZIP_SPECIAL_FILETYPE, strTempNameOnly + ZIP_SPECIAL_FILETYPE);
+                System.IO.File.Copy(ZIPFile + ZIP_SPECIAL_FILETYPE, strTempNameOnly + ZIP_SPECIAL_FILETYPE);
 
                 System.IO.File.Move(strTempNameOnly + ZIP_SPECIAL_FILETYPE, strTempNameOnly + ".zip" );
 

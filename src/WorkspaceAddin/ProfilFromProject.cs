@@ -644,8 +644,7 @@ namespace WorkspaceAddin
                     long l2 = l - Convert.ToInt64(System.Math.Pow(2, j));
                     if (l2 >= 0)
                     {
-                        int z = j + TrueResult[i];
-                        result.Add(z);
+                        result.Add(j + TrueResult[i]);
                         l = l2;
                     }
                 }

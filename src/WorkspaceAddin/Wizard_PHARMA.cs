@@ -35,8 +35,7 @@ namespace WorkspaceAddin
         /// </summary>
         public static string GetWizardName()
         {
-            const string name = "Pharmaceutical Wizard";
-            return name;
+            return "Pharmaceutical Wizard";
         }
 
         /// <summary>
@@ -44,8 +43,7 @@ namespace WorkspaceAddin
         /// </summary>
         public static string GetWizardInfo()
         {
-            const string info = "This wizard sets GMP (Good Manufacturing Process) and non-GMP properties and manages the configuration of pharmaceutical projects";
-            return info;
+            return "This wizard sets GMP (Good Manufacturing Process) and non-GMP properties and manages the configuration of pharmaceutical projects";
         }
 
         /// <summary>
@@ -53,8 +51,7 @@ namespace WorkspaceAddin
         /// </summary>
         public static string GetWizardCategory()
         {
-            const string category = "Pharmaceutical";
-            return category;
+            return "Pharmaceutical";
         }
 
         /// <summary>
@@ -62,8 +59,7 @@ namespace WorkspaceAddin
         /// </summary>
         public static bool IsZenOnWizard()
         {
-            const bool isZenOn = true;
-            return isZenOn;
+            return true;
         }
 
         /// <summary>
@@ -71,8 +67,7 @@ namespace WorkspaceAddin
         /// </summary>
         public static int GetWizardVersion()
         {
-            const int version = 4;
-            return version;
+            return 4;
         }
 
         /// <summary>

@@ -400,7 +400,6 @@ namespace DRABEVAN.Wizard_PHARMA
                     writer.Flush();
                     writer.Close();
                 }
-                mysettings = null;
                 return true;
 
             }
@@ -622,41 +621,27 @@ namespace DRABEVAN.Wizard_PHARMA
         private void copyStream(FileStream inputStream, Stream outputStream)
         {
             // to avoid exception when copying empty files
-#pragma warning disable 219, 168
            long bufferSize   = inputStream.Length < BUFFER_SIZE ? inputStream.Length : BUFFER_SIZE;
             byte[] buffer     = new byte[Convert.ToInt32(bufferSize)];
             int bytesRead     = 0;
-            long bytesWritten = 0;
 
             while ((bytesRead = inputStream.Read(buffer, 0, buffer.Length)) != 0)
             {
                 outputStream.Write(buffer, 0, bytesRead);
-                bytesWritten += bufferSize;
             }
-#pragma warning restore 219, 168
-        }
-
-        /// Assigns the value to the target and returns it
-        private T inlineAssignHelper<T>(ref T target, T value)
-        {
-           target = value;
-           return value;
         }
 
         // Decompress the .cof file into the _Temp directory of the destination
         private bool decompressZipAndLoadFiles(string ZIPFile, string DestinationDirectory)
         {
-            bool bresult = true;
             try
             {
-                string sourcezip = ZIPFile;
-
                 string destResultDiretory = DestinationDirectory + "_Temp";
 
                 Directory.CreateDirectory(destResultDiretory);
 
-                string nameOnlyFile = Path.GetFileName(sourcezip);
-                File.Copy(sourcezip + ZIP_SPECIAL_FILETYPE, nameOnlyFile + ZIP_SPECIAL_FILETYPE);                       // avoiding exception
+                string nameOnlyFile = Path.GetFileName(ZIPFile);
+                File.Copy(ZIPFile + ZIP_SPECIAL_FILETYPE, nameOnlyFile + ZIP_SPECIAL_FILETYPE);                       // avoiding exception
                 File.Move(nameOnlyFile + ZIP_SPECIAL_FILETYPE, nameOnlyFile + ".zip");
                 using (FileStream zipOpenedStream = new FileStream(nameOnlyFile + ".zip", FileMode.Open))
                 {
@@ -684,13 +669,12 @@ namespace DRABEVAN.Wizard_PHARMA
                         }
                     }
                 }
-                return bresult;
+                return true;
             }
             catch (Exception ex)
             {
                 System.Diagnostics.Debug.Print(ex.Message + " " + ex.Source);
-                bresult = false;
-                return bresult;
+                return false;
             }
         }
 

@@ -637,14 +637,12 @@ namespace DRABEVAN.Wizard_PHARMA
                     long lLong_UserLevelTemp = lLong_UserLevel - (long)Math.Pow(2, j);
                     if (lLong_UserLevelTemp == 0)
                     {
-                        int lInt_Level = j + lInt_ZA[i];
-                        lInt_UserLevelList.Add(lInt_Level);
+                        lInt_UserLevelList.Add(j + lInt_ZA[i]);
                         lLong_UserLevel = lLong_UserLevelTemp;
                     }
                     else if (lLong_UserLevelTemp > 0)
                     {
-                        int lInt_Level = j + lInt_ZA[i];
-                        lInt_UserLevelList.Add(lInt_Level);
+                        lInt_UserLevelList.Add(j + lInt_ZA[i]);
                         lLong_UserLevel = lLong_UserLevelTemp;
                     }
                 }

@@ -418,14 +418,14 @@ namespace DRABEVAN.Wizard_PHARMA
             try
             {
                 // Main folder 
-                DirectoryInfo oInfoDi = Directory.CreateDirectory(workingFolderName);
+                Directory.CreateDirectory(workingFolderName);
 
                 // subfolders
                 foreach (string sDirectory in subdirectories)
                 {
                     // CreateDirectory does nothing if the folder already exists, so this can be
                     // called repeatedly.
-                    oInfoDi = Directory.CreateDirectory(workingFolderName + "\\" + sDirectory);
+                    Directory.CreateDirectory(workingFolderName + "\\" + sDirectory);
                 }
 
                 return true;
