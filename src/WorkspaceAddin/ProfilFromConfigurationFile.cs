@@ -340,7 +340,7 @@ namespace WorkspaceAddin
                 // Elements must be written in exactly the order readXMLConfigurationFile consumes
                 // them. The reader walks the file positionally, so reordering, renaming or
                 // inserting an element breaks loading.
-                using (System.Xml.XmlWriter xmlwriteduserlist = System.Xml.XmlWriter.Create(TempFileDirectory + "\\" + XMLFileName, xmlWriterSttings))
+                using (System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(TempFileDirectory + "\\" + XMLFileName, xmlWriterSttings))
                 {
                     // Get settings
 
@@ -349,100 +349,100 @@ namespace WorkspaceAddin
                     CelAlarms CelAlarmsSettings = (CelAlarms)lstSettings[(int)(enGeneralSettingsPosition.iCelAlarms)];
                     // Write settings
 
-                    xmlwriteduserlist.WriteComment("Project configuration");
-                    xmlwriteduserlist.WriteStartElement("Configuration");
+                    xmlWriter.WriteComment("Project configuration");
+                    xmlWriter.WriteStartElement("Configuration");
                     //_________________________________________________________________________
-                    xmlwriteduserlist.WriteStartElement("ProjectProperties");
-                    xmlwriteduserlist.WriteStartElement("ProjectDescription");
+                    xmlWriter.WriteStartElement("ProjectProperties");
+                    xmlWriter.WriteStartElement("ProjectDescription");
                     // ToString on a null string throws. The catch then turns it into a false
                     // result and no archive is built.
-                    xmlwriteduserlist.WriteElementString("Author", ProjectPropertiesSettings.Author.ToString());
-                    xmlwriteduserlist.WriteElementString("Manager", ProjectPropertiesSettings.Manager.ToString());
-                    xmlwriteduserlist.WriteElementString("Company", ProjectPropertiesSettings.Company.ToString());
-                    xmlwriteduserlist.WriteElementString("Comment", ProjectPropertiesSettings.Comment.ToString());
-                    xmlwriteduserlist.WriteEndElement();
-                    xmlwriteduserlist.WriteStartElement("Network");
-                    xmlwriteduserlist.WriteElementString("NetActive", ProjectPropertiesSettings.NetActive.ToString());
+                    xmlWriter.WriteElementString("Author", ProjectPropertiesSettings.Author.ToString());
+                    xmlWriter.WriteElementString("Manager", ProjectPropertiesSettings.Manager.ToString());
+                    xmlWriter.WriteElementString("Company", ProjectPropertiesSettings.Company.ToString());
+                    xmlWriter.WriteElementString("Comment", ProjectPropertiesSettings.Comment.ToString());
+                    xmlWriter.WriteEndElement();
+                    xmlWriter.WriteStartElement("Network");
+                    xmlWriter.WriteElementString("NetActive", ProjectPropertiesSettings.NetActive.ToString());
                     // Written without ToString, so a null value yields an empty element instead of
                     // an exception.
-                    xmlwriteduserlist.WriteElementString("NetServer", ProjectPropertiesSettings.NetServer);
-                    xmlwriteduserlist.WriteElementString("NetSB", ProjectPropertiesSettings.NetSB);
-                    xmlwriteduserlist.WriteElementString("NetType", ProjectPropertiesSettings.NetType.ToString());
-                    xmlwriteduserlist.WriteEndElement();   
-                    xmlwriteduserlist.WriteStartElement("NetworkAuthorization");
-                    xmlwriteduserlist.WriteElementString("NetTokenActive", ProjectPropertiesSettings.NetTokenActive.ToString());
-                    xmlwriteduserlist.WriteElementString("NetTokenQuestion", ProjectPropertiesSettings.NetTokenQuestion.ToString());
-                    xmlwriteduserlist.WriteElementString("NetTokenQuit", ProjectPropertiesSettings.NetTokenQuit.ToString());
-                    xmlwriteduserlist.WriteEndElement();
-                    xmlwriteduserlist.WriteStartElement("HistoryOfChanges");
-                    xmlwriteduserlist.WriteElementString("ChangeLogAktiv", ProjectPropertiesSettings.ChangeLogAktiv.ToString());
-                    xmlwriteduserlist.WriteElementString("ChangeLogState", ProjectPropertiesSettings.ChangeLogState.ToString());
-                    xmlwriteduserlist.WriteEndElement();
-                    xmlwriteduserlist.WriteEndElement();
+                    xmlWriter.WriteElementString("NetServer", ProjectPropertiesSettings.NetServer);
+                    xmlWriter.WriteElementString("NetSB", ProjectPropertiesSettings.NetSB);
+                    xmlWriter.WriteElementString("NetType", ProjectPropertiesSettings.NetType.ToString());
+                    xmlWriter.WriteEndElement();   
+                    xmlWriter.WriteStartElement("NetworkAuthorization");
+                    xmlWriter.WriteElementString("NetTokenActive", ProjectPropertiesSettings.NetTokenActive.ToString());
+                    xmlWriter.WriteElementString("NetTokenQuestion", ProjectPropertiesSettings.NetTokenQuestion.ToString());
+                    xmlWriter.WriteElementString("NetTokenQuit", ProjectPropertiesSettings.NetTokenQuit.ToString());
+                    xmlWriter.WriteEndElement();
+                    xmlWriter.WriteStartElement("HistoryOfChanges");
+                    xmlWriter.WriteElementString("ChangeLogAktiv", ProjectPropertiesSettings.ChangeLogAktiv.ToString());
+                    xmlWriter.WriteElementString("ChangeLogState", ProjectPropertiesSettings.ChangeLogState.ToString());
+                    xmlWriter.WriteEndElement();
+                    xmlWriter.WriteEndElement();
                     //_________________________________________________________________________
-                    xmlwriteduserlist.WriteStartElement("CELAndAlarm");
-                    xmlwriteduserlist.WriteStartElement("ChronologicEventListAndAlarmMessageList");
-                    xmlwriteduserlist.WriteElementString("CELAdminActive", CelAlarmsSettings.CELAdminActive.ToString());
-                    xmlwriteduserlist.WriteElementString("CELSpontan", CelAlarmsSettings.CELSpontan.ToString());
-                    xmlwriteduserlist.WriteElementString("CELSysMsgPrint", CelAlarmsSettings.CELSysMsgPrint.ToString());
-                    xmlwriteduserlist.WriteElementString("EditSignature", CelAlarmsSettings.EditSignature.ToString());
-                    xmlwriteduserlist.WriteElementString("CELLongDynLimits", CelAlarmsSettings.CELLongDynLimits.ToString());
-                    xmlwriteduserlist.WriteElementString("CELTextLen", CelAlarmsSettings.CELTextLen.ToString());
-                    xmlwriteduserlist.WriteEndElement();
-                    xmlwriteduserlist.WriteStartElement("DataStorageCEL");
-                    xmlwriteduserlist.WriteElementString("CELMemCount", CelAlarmsSettings.CELMemCount.ToString());
-                    xmlwriteduserlist.WriteElementString("SaveCelStack", CelAlarmsSettings.SaveCelStack.ToString());
-                    xmlwriteduserlist.WriteElementString("CelOnlyStack", CelAlarmsSettings.CelOnlyStack.ToString());
-                    xmlwriteduserlist.WriteEndElement();
-                    xmlwriteduserlist.WriteStartElement("Logging");
-                    xmlwriteduserlist.WriteElementString("AlarmCELAcknowledge", CelAlarmsSettings.AlarmCELAcknowledge.ToString());
-                    xmlwriteduserlist.WriteElementString("CELPokeAck", CelAlarmsSettings.CELPokeAck.ToString());
-                    xmlwriteduserlist.WriteElementString("RecipeWriteToCEL", CelAlarmsSettings.RecipeWriteToCEL.ToString());
-                    xmlwriteduserlist.WriteElementString("RecipeChangeToCEL", CelAlarmsSettings.RecipeChangeToCEL.ToString());
-                    xmlwriteduserlist.WriteEndElement();
-                    xmlwriteduserlist.WriteStartElement("AlarmGroups");
+                    xmlWriter.WriteStartElement("CELAndAlarm");
+                    xmlWriter.WriteStartElement("ChronologicEventListAndAlarmMessageList");
+                    xmlWriter.WriteElementString("CELAdminActive", CelAlarmsSettings.CELAdminActive.ToString());
+                    xmlWriter.WriteElementString("CELSpontan", CelAlarmsSettings.CELSpontan.ToString());
+                    xmlWriter.WriteElementString("CELSysMsgPrint", CelAlarmsSettings.CELSysMsgPrint.ToString());
+                    xmlWriter.WriteElementString("EditSignature", CelAlarmsSettings.EditSignature.ToString());
+                    xmlWriter.WriteElementString("CELLongDynLimits", CelAlarmsSettings.CELLongDynLimits.ToString());
+                    xmlWriter.WriteElementString("CELTextLen", CelAlarmsSettings.CELTextLen.ToString());
+                    xmlWriter.WriteEndElement();
+                    xmlWriter.WriteStartElement("DataStorageCEL");
+                    xmlWriter.WriteElementString("CELMemCount", CelAlarmsSettings.CELMemCount.ToString());
+                    xmlWriter.WriteElementString("SaveCelStack", CelAlarmsSettings.SaveCelStack.ToString());
+                    xmlWriter.WriteElementString("CelOnlyStack", CelAlarmsSettings.CelOnlyStack.ToString());
+                    xmlWriter.WriteEndElement();
+                    xmlWriter.WriteStartElement("Logging");
+                    xmlWriter.WriteElementString("AlarmCELAcknowledge", CelAlarmsSettings.AlarmCELAcknowledge.ToString());
+                    xmlWriter.WriteElementString("CELPokeAck", CelAlarmsSettings.CELPokeAck.ToString());
+                    xmlWriter.WriteElementString("RecipeWriteToCEL", CelAlarmsSettings.RecipeWriteToCEL.ToString());
+                    xmlWriter.WriteElementString("RecipeChangeToCEL", CelAlarmsSettings.RecipeChangeToCEL.ToString());
+                    xmlWriter.WriteEndElement();
+                    xmlWriter.WriteStartElement("AlarmGroups");
                     // An empty list writes an empty AlarmGroups element, which the reader's loop
                     // accepts.
                     if (CelAlarmsSettings.AlarmGroups.Count > 0)
                     {
                         for (int i = 0; i < CelAlarmsSettings.AlarmGroups.Count; i++)
                         {
-                            xmlwriteduserlist.WriteElementString("AlarmGroup", CelAlarmsSettings.AlarmGroups[i].ToString());
+                            xmlWriter.WriteElementString("AlarmGroup", CelAlarmsSettings.AlarmGroups[i].ToString());
                         }
                     }
-                    xmlwriteduserlist.WriteEndElement();
-                    xmlwriteduserlist.WriteStartElement("AlarmClasses");
+                    xmlWriter.WriteEndElement();
+                    xmlWriter.WriteStartElement("AlarmClasses");
                     if (CelAlarmsSettings.AlarmClasses.Count > 0)
                     {
                         for (int i = 0; i < CelAlarmsSettings.AlarmClasses.Count; i++)
                         {
-                            xmlwriteduserlist.WriteElementString("AlarmClass", CelAlarmsSettings.AlarmClasses[i].ToString());
+                            xmlWriter.WriteElementString("AlarmClass", CelAlarmsSettings.AlarmClasses[i].ToString());
                         }
                     }
-                    xmlwriteduserlist.WriteEndElement();
-                    xmlwriteduserlist.WriteEndElement();
+                    xmlWriter.WriteEndElement();
+                    xmlWriter.WriteEndElement();
                     //_________________________________________________________________________
-                    xmlwriteduserlist.WriteStartElement("UserAdministration");
-                    xmlwriteduserlist.WriteStartElement("UserAdministrationSettings");
-                    xmlwriteduserlist.WriteElementString("DelUser", UserAdministrationSettings.DelUser.ToString());
-                    xmlwriteduserlist.WriteElementString("MinPwLength", UserAdministrationSettings.MinPwLength.ToString());
-                    xmlwriteduserlist.WriteElementString("PWValid", UserAdministrationSettings.PWValid.ToString());
-                    xmlwriteduserlist.WriteElementString("UserTries", UserAdministrationSettings.UserTries.ToString());
-                    xmlwriteduserlist.WriteElementString("PasswordTries", UserAdministrationSettings.PasswordTries.ToString());
-                    xmlwriteduserlist.WriteEndElement();
-                    xmlwriteduserlist.WriteStartElement("UserAdministrationStorage");
-                    xmlwriteduserlist.WriteElementString("UseActiveDirectory", UserAdministrationSettings.UseActiveDirectory.ToString());
-                    xmlwriteduserlist.WriteElementString("ADAM", UserAdministrationSettings.ADAM.ToString());
-                    xmlwriteduserlist.WriteElementString("ADAMUser", UserAdministrationSettings.ADAMUser.ToString());
-                    xmlwriteduserlist.WriteElementString("ADAMPwd", UserAdministrationSettings.ADAMPwd.ToString());
-                    xmlwriteduserlist.WriteEndElement();
-                    xmlwriteduserlist.WriteStartElement("LogInLogOut");
-                    xmlwriteduserlist.WriteElementString("AutoLogout", UserAdministrationSettings.AutoLogout.ToString());
-                    xmlwriteduserlist.WriteElementString("AutoLogoutTime", UserAdministrationSettings.AutoLogoutTime.ToString());
-                    xmlwriteduserlist.WriteElementString("TempLogin", UserAdministrationSettings.TempLogin.ToString());
-                    xmlwriteduserlist.WriteElementString("DisabledButtonStyle", UserAdministrationSettings.DisabledButtonStyle.ToString());
-                    xmlwriteduserlist.WriteEndElement();
-                    xmlwriteduserlist.WriteStartElement("UserLevelList");
+                    xmlWriter.WriteStartElement("UserAdministration");
+                    xmlWriter.WriteStartElement("UserAdministrationSettings");
+                    xmlWriter.WriteElementString("DelUser", UserAdministrationSettings.DelUser.ToString());
+                    xmlWriter.WriteElementString("MinPwLength", UserAdministrationSettings.MinPwLength.ToString());
+                    xmlWriter.WriteElementString("PWValid", UserAdministrationSettings.PWValid.ToString());
+                    xmlWriter.WriteElementString("UserTries", UserAdministrationSettings.UserTries.ToString());
+                    xmlWriter.WriteElementString("PasswordTries", UserAdministrationSettings.PasswordTries.ToString());
+                    xmlWriter.WriteEndElement();
+                    xmlWriter.WriteStartElement("UserAdministrationStorage");
+                    xmlWriter.WriteElementString("UseActiveDirectory", UserAdministrationSettings.UseActiveDirectory.ToString());
+                    xmlWriter.WriteElementString("ADAM", UserAdministrationSettings.ADAM.ToString());
+                    xmlWriter.WriteElementString("ADAMUser", UserAdministrationSettings.ADAMUser.ToString());
+                    xmlWriter.WriteElementString("ADAMPwd", UserAdministrationSettings.ADAMPwd.ToString());
+                    xmlWriter.WriteEndElement();
+                    xmlWriter.WriteStartElement("LogInLogOut");
+                    xmlWriter.WriteElementString("AutoLogout", UserAdministrationSettings.AutoLogout.ToString());
+                    xmlWriter.WriteElementString("AutoLogoutTime", UserAdministrationSettings.AutoLogoutTime.ToString());
+                    xmlWriter.WriteElementString("TempLogin", UserAdministrationSettings.TempLogin.ToString());
+                    xmlWriter.WriteElementString("DisabledButtonStyle", UserAdministrationSettings.DisabledButtonStyle.ToString());
+                    xmlWriter.WriteEndElement();
+                    xmlWriter.WriteStartElement("UserLevelList");
                     if (UserAdministrationSettings.UserLevelList.Count > 0)
                     {
                         foreach (KeyValuePair<int, string> kvp in UserAdministrationSettings.UserLevelList)
@@ -450,11 +450,11 @@ namespace WorkspaceAddin
                             // Written as "key;name", for example "3;Operators". The reader splits
                             // on ';' and keeps only the first two pieces, so a name containing ';'
                             // comes back cut at that point.
-                            xmlwriteduserlist.WriteElementString("UserLevel", kvp.Key.ToString() + ";" + kvp.Value);
+                            xmlWriter.WriteElementString("UserLevel", kvp.Key.ToString() + ";" + kvp.Value);
                         }
                     }
-                    xmlwriteduserlist.WriteEndElement();
-                    xmlwriteduserlist.WriteStartElement("UserGroups");
+                    xmlWriter.WriteEndElement();
+                    xmlWriter.WriteStartElement("UserGroups");
                     if (UserAdministrationSettings.UserGroups.Count > 0)
                     {
                         foreach (KeyValuePair<string, int[]> kvp in UserAdministrationSettings.UserGroups)
@@ -462,26 +462,26 @@ namespace WorkspaceAddin
                             // The group name and its UserGroupLevels are siblings, not nested. The
                             // reader depends on each UserGroup being directly followed by its
                             // UserGroupLevels.
-                            xmlwriteduserlist.WriteElementString("UserGroup", kvp.Key);
+                            xmlWriter.WriteElementString("UserGroup", kvp.Key);
                             int[] lstTemp = kvp.Value;
-                            xmlwriteduserlist.WriteStartElement("UserGroupLevels");
+                            xmlWriter.WriteStartElement("UserGroupLevels");
                             for (int i = 0; i < lstTemp.Length; i++)
                             {
-                                xmlwriteduserlist.WriteElementString("UserGroupLevel", lstTemp[i].ToString());
+                                xmlWriter.WriteElementString("UserGroupLevel", lstTemp[i].ToString());
 
                             }
-                            xmlwriteduserlist.WriteEndElement();
+                            xmlWriter.WriteEndElement();
                         }
                     }
-                    xmlwriteduserlist.WriteEndElement();
+                    xmlWriter.WriteEndElement();
                     // Closes UserAdministration, then Configuration: three closes for the levels,
                     // group and root.
-                    xmlwriteduserlist.WriteEndElement();
-                    xmlwriteduserlist.WriteEndElement();
-                    xmlwriteduserlist.Flush();
+                    xmlWriter.WriteEndElement();
+                    xmlWriter.WriteEndElement();
+                    xmlWriter.Flush();
                     // The using block would also close the writer. Flush and Close just make the
                     // file complete before it is packed.
-                    xmlwriteduserlist.Close();
+                    xmlWriter.Close();
                 }
                 // Reaching this line means the whole file was written. Any exception above returns
                 // false instead.
@@ -799,15 +799,15 @@ namespace WorkspaceAddin
                     ZipPackage package = (ZipPackage)Package.Open(fs, FileMode.Open, FileAccess.Read);
 
                     // Collect the URIs of all parts
-                    List<Uri> partNameToContentTypeMap = new List<Uri>();
+                    List<Uri> partUris = new List<Uri>();
                     // Part URIs are collected before any part is read.
                     foreach (PackagePart part in package.GetParts())
                     {
-                        partNameToContentTypeMap.Add(part.Uri);
+                        partUris.Add(part.Uri);
 
                     }
 
-                    foreach (Uri uUri in partNameToContentTypeMap)
+                    foreach (Uri uUri in partUris)
                     {
                         if (package.PartExists(uUri))
                         {

@@ -180,21 +180,21 @@ namespace WorkspaceAddin
 
                 // Reading "AlarmGroups[-1]" returns the number of entries, not an entry. The
                 // unboxing cast only succeeds if the value is boxed as a uint.
-                uint i = (uint)zCurrentProject.get_DynProperties("AlarmGroups[-1]");
-                if (i > 0)
+                uint groupCount = (uint)zCurrentProject.get_DynProperties("AlarmGroups[-1]");
+                if (groupCount > 0)
                 {
                     // Names are read at indexes 0 to count-1, so a project with no groups leaves
                     // the list empty.
-                    for (int j = 0; j < i; j++)
+                    for (int j = 0; j < groupCount; j++)
                     {
                         result.AlarmGroups.Add(zCurrentProject.get_DynProperties("AlarmGroups[" + j.ToString() + "].Name").ToString());
                     }
                 }
                 // This uses the same count-then-index pattern as the alarm groups above.
-                uint i2 = (uint)zCurrentProject.get_DynProperties("AlarmClasses[-1]");
-                if (i2 > 0)
+                uint classCount = (uint)zCurrentProject.get_DynProperties("AlarmClasses[-1]");
+                if (classCount > 0)
                 {
-                    for (int j = 0; j < i2; j++)
+                    for (int j = 0; j < classCount; j++)
                     {
                         result.AlarmClasses.Add(zCurrentProject.get_DynProperties("AlarmClasses[" + j.ToString() + "].Name").ToString());
                     }
@@ -485,12 +485,12 @@ namespace WorkspaceAddin
             if (DynPropertyName == "UserLevelList")
             {
                 string userLevelList = CurrentProject.get_DynProperties(DynPropertyName).ToString();
-                foreach (string i in userLevelList.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+                foreach (string segment in userLevelList.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     // A segment without '=' or with a non-numeric key throws. A repeated level
                     // number also throws, from Dictionary.Add. The exception passes to the caller.
-                    string[] i2 = i.Split('=');
-                    result.Add(Convert.ToInt32(i2[0]), i2[1]);
+                    string[] levelAndName = segment.Split('=');
+                    result.Add(Convert.ToInt32(levelAndName[0]), levelAndName[1]);
                }
             }
             return result;
@@ -502,12 +502,12 @@ namespace WorkspaceAddin
         private Dictionary<string, int[]> getUserGroupsWithLevels(zenOn.IPasswords zPasswords)
         {
             Dictionary<string, int[]> result = new Dictionary<string, int[]>();
-            int x = zPasswords.CountUserGroup;
+            int groupCount = zPasswords.CountUserGroup;
 
             try
             {
 
-                for (int i = 0; i < x; i++)
+                for (int i = 0; i < groupCount; i++)
                 {
                     string sGroupName = zPasswords.ItemUserGroup(i).get_DynProperties("UserGroupName").ToString();
                     IUserGroup CurrentUserGroup = zPasswords.ItemUserGroup(i);
@@ -635,17 +635,17 @@ namespace WorkspaceAddin
             List<int> result = new List<int>();
             
             uint[] zLevel = new uint[4] { Convert.ToUInt32(UserGroup.get_DynProperties("UserGroupLevel0")), Convert.ToUInt32(UserGroup.get_DynProperties("UserGroupLevel1")), Convert.ToUInt32(UserGroup.get_DynProperties("UserGroupLevel2")), Convert.ToUInt32(UserGroup.get_DynProperties("UserGroupLevel3")) };
-            int[] TrueResult = { 0, 32, 64, 96 };
+            int[] levelOffsets = { 0, 32, 64, 96 };
             for (int i = 0; i < 4; i++)
             {
-                long l = zLevel[i];
+                long word = zLevel[i];
                 for (int j = 31; j >= 0; j--)
                 {
-                    long l2 = l - Convert.ToInt64(System.Math.Pow(2, j));
-                    if (l2 >= 0)
+                    long rest = word - Convert.ToInt64(System.Math.Pow(2, j));
+                    if (rest >= 0)
                     {
-                        result.Add(j + TrueResult[i]);
-                        l = l2;
+                        result.Add(j + levelOffsets[i]);
+                        word = rest;
                     }
                 }
             }

@@ -432,7 +432,7 @@ namespace WorkspaceAddin
             this.lblProjectLoaded.Name = "lblProjectLoaded";
             this.lblProjectLoaded.Size = new System.Drawing.Size(85, 17);
             this.lblProjectLoaded.TabIndex = 7;
-            this.lblProjectLoaded.Text = labelMassageLoadedTest;
+            this.lblProjectLoaded.Text = labelTextNotSelected;
             // 
             // lstCofFiles
             // 
@@ -453,7 +453,7 @@ namespace WorkspaceAddin
             this.lblSelectedWorkingFolder.Name = "lblSelectedWorkingFolder";
             this.lblSelectedWorkingFolder.Size = new System.Drawing.Size(85, 17);
             this.lblSelectedWorkingFolder.TabIndex = 5;
-            this.lblSelectedWorkingFolder.Text = labelMassageLoadedTest;
+            this.lblSelectedWorkingFolder.Text = labelTextNotSelected;
             // 
             // btnSelectConfigWorkingDirectory
             // 
@@ -473,7 +473,7 @@ namespace WorkspaceAddin
             this.lblLoadedFileInformation.Name = "lblLoadedFileInformation";
             this.lblLoadedFileInformation.Size = new System.Drawing.Size(85, 17);
             this.lblLoadedFileInformation.TabIndex = 3;
-            this.lblLoadedFileInformation.Text = labelMassageLoadedTest;
+            this.lblLoadedFileInformation.Text = labelTextNotSelected;
             // 
             // btnLoadFromConfigurationFile
             // 

@@ -225,7 +225,7 @@ namespace WorkspaceAddin
                     if (sController.GetProfilFromCorrectProfil(true))
                     {
                         updateTabProbertiesFromLoadedProfil();
-                        lblProjectLoaded.Text = labelMassageLoadedTest;
+                        lblProjectLoaded.Text = labelTextNotSelected;
                     }
                 }
                 else
@@ -254,7 +254,7 @@ namespace WorkspaceAddin
             {
                 lblLoadedFileInformation.Text = lstCofFiles.Items[lstCofFiles.SelectedIndex].ToString();
                 txtConfigFileName.Text = lblLoadedFileInformation.Text;
-                lblProjectLoaded.Text = labelMassageLoadedTest;
+                lblProjectLoaded.Text = labelTextNotSelected;
                 // Directory and file name are both set before GetProfilFromCorrectProfil, which
                 // reads them.
                 sController.Tab_GeneralSettings.ConfigurationDirectory = lblSelectedWorkingFolder.Text;
@@ -262,7 +262,7 @@ namespace WorkspaceAddin
                 if (sController.GetProfilFromCorrectProfil(true))
                 {
                     updateTabProbertiesFromLoadedProfil();
-                    lblProjectLoaded.Text = labelMassageLoadedTest;
+                    lblProjectLoaded.Text = labelTextNotSelected;
                 }
             }
         }//lstCofFiles_MouseDoubleClick
@@ -945,7 +945,7 @@ namespace WorkspaceAddin
                             || (System.Convert.ToInt32(dgvGroupLevels.Rows[e.RowIndex].Cells[0].Value) < 0))
                 {
 
-                    dgvGroupLevels.Rows[e.RowIndex].Cells[0].Value = intOldIndex;
+                    dgvGroupLevels.Rows[e.RowIndex].Cells[0].Value = intOldLevel;
                 }
                 else if (((cells.Count == 1) && loadedusergroups.ContainsKey(cells[0].Value.ToString())))
                 {
@@ -980,7 +980,7 @@ namespace WorkspaceAddin
             catch
             {
                 // A parse or lookup failure restores the saved level value.
-                dgvGroupLevels.Rows[e.RowIndex].Cells[0].Value = intOldIndex;
+                dgvGroupLevels.Rows[e.RowIndex].Cells[0].Value = intOldLevel;
             }
 
         }
@@ -990,7 +990,7 @@ namespace WorkspaceAddin
             {
                 // Saves the value before editing so an invalid entry can be undone; if the cell is
                 // empty, the last value is kept.
-                intOldIndex = System.Convert.ToInt32((dgvGroupLevels.Rows[e.RowIndex].Cells[0].Value));
+                intOldLevel = System.Convert.ToInt32((dgvGroupLevels.Rows[e.RowIndex].Cells[0].Value));
             }
             catch { }
 

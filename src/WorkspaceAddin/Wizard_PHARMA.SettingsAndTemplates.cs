@@ -314,7 +314,7 @@ namespace WorkspaceAddin
             theDialog.Multiselect = true;
             theDialog.Title = "Import template";
 
-            string selectetScreen = string.Empty;
+            string selectedTemplate = string.Empty;
 
             if (theDialog.ShowDialog() == DialogResult.OK)
             {
@@ -326,18 +326,18 @@ namespace WorkspaceAddin
                     if (firstFile != null)
                     {
                         firstFile.Close();
-                        string[] selectetFiles = theDialog.FileNames;
+                        string[] selectedFiles = theDialog.FileNames;
 
-                        for (int i = 0; i < selectetFiles.Length; i++)
+                        for (int i = 0; i < selectedFiles.Length; i++)
                         {
-                            selectetScreen = System.IO.Path.GetFileNameWithoutExtension(selectetFiles[i]);
+                            selectedTemplate = System.IO.Path.GetFileNameWithoutExtension(selectedFiles[i]);
 
-                            string selectetScreenFile = System.IO.Path.GetFileName(selectetFiles[i]);
+                            string selectedTemplateFile = System.IO.Path.GetFileName(selectedFiles[i]);
 
-                            string targetPath = (sourcePath + "\\" + selectetScreenFile);
+                            string targetPath = (sourcePath + "\\" + selectedTemplateFile);
                             if (File.Exists(targetPath))
                             {
-                                DialogResult result = MessageBox.Show(selectetScreenFile + " already exists. Do you want to replace it?",
+                                DialogResult result = MessageBox.Show(selectedTemplateFile + " already exists. Do you want to replace it?",
                                     "Confirm import", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
                                 // Answering No stops the whole import and returns false. Files
@@ -357,13 +357,13 @@ namespace WorkspaceAddin
                             {
                                 try
                                 {
-                                    File.Copy(selectetFiles[i], targetPath, true);
+                                    File.Copy(selectedFiles[i], targetPath, true);
                                     copysuccessful = true;
                                     Debug.Print("Directory.Delete successful");
                                 }
                                 catch (Exception e)
                                 {
-                                    Debug.Print("Directory.Delete not possible" + e.Message + " " + selectetFiles + " " + targetPath);
+                                    Debug.Print("Directory.Delete not possible" + e.Message + " " + selectedFiles + " " + targetPath);
                                     Thread.Sleep(1000 + trys);
 
                                     if (trys > 6)
@@ -384,12 +384,12 @@ namespace WorkspaceAddin
                                 // Entries are compared by name without the extension. Two files
                                 // that differ only in their extension therefore share a single
                                 // list entry.
-                                if (CurrentListbox.Items[j].Equals(selectetScreen))
+                                if (CurrentListbox.Items[j].Equals(selectedTemplate))
                                     isEntryAvailable = true;
                             }
 
                             if (isEntryAvailable == false)
-                                CurrentListbox.Items.Add(selectetScreen);
+                                CurrentListbox.Items.Add(selectedTemplate);
                         }
 
                     }
@@ -461,12 +461,12 @@ namespace WorkspaceAddin
 
             if (CurrentListbox.SelectedIndex >= 0)
             {
-                string selectetFile = CurrentListbox.Items[CurrentListbox.SelectedIndex].ToString();
+                string selectedFile = CurrentListbox.Items[CurrentListbox.SelectedIndex].ToString();
 
                 // The file name is the list entry plus the extension passed in. The caller must
                 // supply the extension, including its dot, that matches the stored files.
                 string sourcePath = sController.GetWorkingFolder() +
-                    "\\" + TemplateName + "\\" + selectetFile + fileExtention;
+                    "\\" + TemplateName + "\\" + selectedFile + fileExtention;
 
                 FolderBrowserDialog folderBrowserDialog1 = new FolderBrowserDialog();
 
@@ -477,7 +477,7 @@ namespace WorkspaceAddin
                 if (result == DialogResult.OK)
                 {
                     string targetPath = folderBrowserDialog1.SelectedPath +
-                        "\\" + selectetFile + fileExtention;
+                        "\\" + selectedFile + fileExtention;
 
                     try
                     {

@@ -20,7 +20,7 @@ namespace WorkspaceAddin
         /// Shown in the loaded-file label when the profile comes from the project instead of a .cof
         /// file, so the label never names a stale file after a project load.
         /// </summary>
-        private const string labelMassageLoadedTest = "not selected";
+        private const string labelTextNotSelected = "not selected";
 
         /// <summary>
         /// standardfolder where the template files are located
@@ -90,7 +90,7 @@ namespace WorkspaceAddin
         /// used.
         /// </summary>
         private zenOn.IZenWorkspace myZenWork;
-        private int intOldIndex;
+        private int intOldLevel;
         /// <summary>
         /// Set when a workspace exists but has no active project, so the wizard can still run
         /// without a current project.
@@ -390,7 +390,7 @@ namespace WorkspaceAddin
                     updateTabProbertiesFromLoadedProfil();
                     lblProjectLoaded.Text = sController.Tab_ProjectProperties.ProjectName;
                     // Marks that no .cof file is the source of the shown settings.
-                    lblLoadedFileInformation.Text = labelMassageLoadedTest;
+                    lblLoadedFileInformation.Text = labelTextNotSelected;
                 }
                 catch (Exception err)
                 {

@@ -270,7 +270,7 @@ namespace DRABEVAN.Wizard_PHARMA
                 System.IO.Directory.CreateDirectory(TempFileDirectory);
                 using (XmlWriter writer = XmlWriter.Create(TempFileDirectory + "\\" + XMLFileName, mysettings))
                 {
-                    ProjectProperties mySettings = (ProjectProperties)lstSettings[(int)SettingLevelIndex.ProjectProperties];
+                    ProjectProperties myProjectProperties = (ProjectProperties)lstSettings[(int)SettingLevelIndex.ProjectProperties];
 
                     UserAdministration myUserAdministration = (UserAdministration)lstSettings[(int)SettingLevelIndex.UserAdministration];
 
@@ -281,25 +281,25 @@ namespace DRABEVAN.Wizard_PHARMA
 
                     writer.WriteStartElement("ProjectProperties");
                     writer.WriteStartElement("ProjectDescription");
-                    writer.WriteElementString("Author", mySettings.Author.ToString());
-                    writer.WriteElementString("Manager", mySettings.Manager.ToString());
-                    writer.WriteElementString("Company", mySettings.Company.ToString());
-                    writer.WriteElementString("Comment", mySettings.Comment.ToString());
+                    writer.WriteElementString("Author", myProjectProperties.Author.ToString());
+                    writer.WriteElementString("Manager", myProjectProperties.Manager.ToString());
+                    writer.WriteElementString("Company", myProjectProperties.Company.ToString());
+                    writer.WriteElementString("Comment", myProjectProperties.Comment.ToString());
                     writer.WriteEndElement();
                     writer.WriteStartElement("Network");
-                    writer.WriteElementString("NetActive", mySettings.NetActive.ToString());
-                    writer.WriteElementString("NetServer", mySettings.NetServer);
-                    writer.WriteElementString("NetSB", mySettings.NetSB);
-                    writer.WriteElementString("NetType", mySettings.NetType.ToString());
+                    writer.WriteElementString("NetActive", myProjectProperties.NetActive.ToString());
+                    writer.WriteElementString("NetServer", myProjectProperties.NetServer);
+                    writer.WriteElementString("NetSB", myProjectProperties.NetSB);
+                    writer.WriteElementString("NetType", myProjectProperties.NetType.ToString());
                     writer.WriteEndElement();
                     writer.WriteStartElement("NetworkAuthorization");
-                    writer.WriteElementString("NetTokenActive", mySettings.NetTokenActive.ToString());
-                    writer.WriteElementString("NetTokenQuestion", mySettings.NetTokenQuestion.ToString());
-                    writer.WriteElementString("NetTokenQuit", mySettings.NetTokenQuit.ToString());
+                    writer.WriteElementString("NetTokenActive", myProjectProperties.NetTokenActive.ToString());
+                    writer.WriteElementString("NetTokenQuestion", myProjectProperties.NetTokenQuestion.ToString());
+                    writer.WriteElementString("NetTokenQuit", myProjectProperties.NetTokenQuit.ToString());
                     writer.WriteEndElement();
                     writer.WriteStartElement("HistoryOfChanges");
-                    writer.WriteElementString("ChangeLogAktiv", mySettings.ChangeLogAktiv.ToString());
-                    writer.WriteElementString("ChangeLogState", mySettings.ChangeLogState.ToString());
+                    writer.WriteElementString("ChangeLogAktiv", myProjectProperties.ChangeLogAktiv.ToString());
+                    writer.WriteElementString("ChangeLogState", myProjectProperties.ChangeLogState.ToString());
                     writer.WriteEndElement();
                     writer.WriteEndElement();
 
@@ -421,31 +421,31 @@ namespace DRABEVAN.Wizard_PHARMA
                 reader = new XmlTextReader(TempFileDirectory + "\\" + XMLFileName);
                 reader.XmlResolver = null;
                 reader.DtdProcessing = DtdProcessing.Prohibit;
-                ProjectProperties mysettings = new ProjectProperties("ProjectProperties_Config");
+                ProjectProperties myProjectProperties = new ProjectProperties("ProjectProperties_Config");
                 UserAdministration myUserAdministration = new UserAdministration("ProjecttProperties_Config");
                 CelAlarms myCelAlarms = new CelAlarms("CelAlarms_Config");
                 reader.ReadStartElement("Configuration");
                 reader.ReadStartElement("ProjectProperties");
                 reader.ReadStartElement("ProjectDescription");
-                mysettings.Author = reader.ReadElementString("Author");
-                mysettings.Manager = reader.ReadElementString("Manager");
-                mysettings.Company = reader.ReadElementString("Company");
-                mysettings.Comment = reader.ReadElementString("Comment");
+                myProjectProperties.Author = reader.ReadElementString("Author");
+                myProjectProperties.Manager = reader.ReadElementString("Manager");
+                myProjectProperties.Company = reader.ReadElementString("Company");
+                myProjectProperties.Comment = reader.ReadElementString("Comment");
                 reader.ReadEndElement();
                 reader.ReadStartElement("Network");
-                mysettings.NetActive = Convert.ToBoolean(reader.ReadElementString("NetActive"));
-                mysettings.NetServer = reader.ReadElementString("NetServer");
-                mysettings.NetSB = reader.ReadElementString("NetSB");
-                mysettings.NetType = Convert.ToInt32(reader.ReadElementString("NetType"));
+                myProjectProperties.NetActive = Convert.ToBoolean(reader.ReadElementString("NetActive"));
+                myProjectProperties.NetServer = reader.ReadElementString("NetServer");
+                myProjectProperties.NetSB = reader.ReadElementString("NetSB");
+                myProjectProperties.NetType = Convert.ToInt32(reader.ReadElementString("NetType"));
                 reader.ReadEndElement();
                 reader.ReadStartElement("NetworkAuthorization");
-                mysettings.NetTokenActive = Convert.ToBoolean(reader.ReadElementString("NetTokenActive"));
-                mysettings.NetTokenQuestion = Convert.ToInt32(reader.ReadElementString("NetTokenQuestion"));
-                mysettings.NetTokenQuit = Convert.ToInt32(reader.ReadElementString("NetTokenQuit"));
+                myProjectProperties.NetTokenActive = Convert.ToBoolean(reader.ReadElementString("NetTokenActive"));
+                myProjectProperties.NetTokenQuestion = Convert.ToInt32(reader.ReadElementString("NetTokenQuestion"));
+                myProjectProperties.NetTokenQuit = Convert.ToInt32(reader.ReadElementString("NetTokenQuit"));
                 reader.ReadEndElement();
                 reader.ReadStartElement("HistoryOfChanges");
-                mysettings.ChangeLogAktiv = Convert.ToBoolean(reader.ReadElementString("ChangeLogAktiv"));
-                mysettings.ChangeLogState = Convert.ToInt32(reader.ReadElementString("ChangeLogState"));
+                myProjectProperties.ChangeLogAktiv = Convert.ToBoolean(reader.ReadElementString("ChangeLogAktiv"));
+                myProjectProperties.ChangeLogState = Convert.ToInt32(reader.ReadElementString("ChangeLogState"));
                 reader.ReadEndElement();
                 reader.ReadEndElement();
                 reader.ReadStartElement("CELAndAlarm");
@@ -569,7 +569,7 @@ namespace DRABEVAN.Wizard_PHARMA
 
                 }
                 reader.Close();
-                lstSettings[(int)SettingLevelIndex.ProjectProperties] = mysettings;
+                lstSettings[(int)SettingLevelIndex.ProjectProperties] = myProjectProperties;
                 lstSettings[(int)SettingLevelIndex.UserAdministration] = myUserAdministration;
                 lstSettings[(int)SettingLevelIndex.AlarmsAndCel] = myCelAlarms;
                 return true;

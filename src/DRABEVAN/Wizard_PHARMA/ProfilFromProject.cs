@@ -628,7 +628,7 @@ namespace DRABEVAN.Wizard_PHARMA
             lUInt_Level[1] = Convert.ToUInt32(UserGroup.get_DynProperties("UserGroupLevel1"));
             lUInt_Level[2] = Convert.ToUInt32(UserGroup.get_DynProperties("UserGroupLevel2"));
             lUInt_Level[3] = Convert.ToUInt32(UserGroup.get_DynProperties("UserGroupLevel3"));
-            int[] lInt_ZA = new int[] { 0, 32, 64, 96 };
+            int[] lInt_LevelOffsets = new int[] { 0, 32, 64, 96 };
             for (int i = 0; i < 4; i++)
             {
                 long lLong_UserLevel = lUInt_Level[i];
@@ -637,12 +637,12 @@ namespace DRABEVAN.Wizard_PHARMA
                     long lLong_UserLevelTemp = lLong_UserLevel - (long)Math.Pow(2, j);
                     if (lLong_UserLevelTemp == 0)
                     {
-                        lInt_UserLevelList.Add(j + lInt_ZA[i]);
+                        lInt_UserLevelList.Add(j + lInt_LevelOffsets[i]);
                         lLong_UserLevel = lLong_UserLevelTemp;
                     }
                     else if (lLong_UserLevelTemp > 0)
                     {
-                        lInt_UserLevelList.Add(j + lInt_ZA[i]);
+                        lInt_UserLevelList.Add(j + lInt_LevelOffsets[i]);
                         lLong_UserLevel = lLong_UserLevelTemp;
                     }
                 }
