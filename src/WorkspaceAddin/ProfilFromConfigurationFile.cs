@@ -146,7 +146,6 @@ namespace WorkspaceAddin
         {          
             // Slot 0 must already hold a GeneralSettings; the cast throws otherwise.
             GeneralSettings ConfigurationSettings = (GeneralSettings)lstSettings[0];
-            string destFileDirectory = ConfigurationSettings.ConfigurationDirectory;
 
             // The XML is written to a temp folder first because addFileToZip packs files from
             // disk, not from memory.
@@ -858,7 +857,6 @@ namespace WorkspaceAddin
         {
             string[] strTemp;
             string strDirectory = string.Empty;
-            string strFileName = string.Empty;
             strDirectory = uUri.OriginalString.ToString().Replace("/", "\\");
             strTemp = strDirectory.Split('\\');
             for (int i = 0; i < strTemp.Length - 1; i++)

@@ -114,14 +114,10 @@ namespace DRABEVAN.Wizard_PHARMA
         public override bool SaveProfil()
         {
             GeneralSettings mysettings = (GeneralSettings)lstSettings[(int)SettingLevelIndex.GeneralSettings];
-            string ConfigurationDirectory = mysettings.ConfigurationDirectory;
             // Create a temp directory to  save all the files to create the .cof zip file 
 
             if (!createXMLConfigurationFile(mysettings.ConfigurationFileName + "_Temp", CONFIGURATION_XML_FILE))
                 return false;
-
-            // Create a tempo zip name datas
-            string TempzipFile = ConfigurationDirectory + "\\" + mysettings.ConfigurationFileName;
 
             // Copy datas in the Temp zip
             //packageName, sourceFileName, destZIPfolder
@@ -686,7 +682,6 @@ namespace DRABEVAN.Wizard_PHARMA
             // Datas
             string strResult      = string.Empty;
             string[] strTemp;
-            string strDestination = string.Empty;
 
             // Some treatment
             strResult             = uUri.OriginalString.ToString().Replace("/", "\\");
