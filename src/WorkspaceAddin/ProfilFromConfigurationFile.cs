@@ -579,7 +579,7 @@ namespace WorkspaceAddin
                     if (xmlTextReader.Name == "AlarmGroup")
                     {
                         xmlTextReader.Read();
-                        CelAlarmsSettings.AlarmGroups.Add(xmlTextReader.Value.ToString());
+                        CelAlarmsSettings.AlarmGroups.Add(xmlTextReader.Value);
                         xmlTextReader.Read();
                     }
                     xmlTextReader.Read();
@@ -593,7 +593,7 @@ namespace WorkspaceAddin
                     if (xmlTextReader.Name == "AlarmClass")
                     {
                         xmlTextReader.Read();
-                        CelAlarmsSettings.AlarmClasses.Add(xmlTextReader.Value.ToString());
+                        CelAlarmsSettings.AlarmClasses.Add(xmlTextReader.Value);
                         xmlTextReader.Read();
                     }
                     xmlTextReader.Read();
@@ -633,7 +633,7 @@ namespace WorkspaceAddin
                     if (xmlTextReader.Name == "UserLevel")
                     {
                         xmlTextReader.Read();
-                        string strTemp = xmlTextReader.Value.ToString();
+                        string strTemp = xmlTextReader.Value;
                         string[] strtempsplit = strTemp.Split(';');
                         // strtempsplit[1] throws if the stored text has no ';'.
                         UserAdministrationSettings.UserLevelList.Add(Convert.ToInt32(strtempsplit[0]),strtempsplit[1]);
@@ -678,7 +678,7 @@ namespace WorkspaceAddin
                             }
                             else
                             {
-                                System.Diagnostics.Debug.Print(strTemp2.ToString());
+                                System.Diagnostics.Debug.Print(strTemp2);
                                 int[] lstGroups = lstTemp.ToArray();
                                 UserAdministrationSettings.UserGroups.Add(strTemp2, lstGroups);
                                 // Reset so the next group starts with an empty level list.
@@ -857,7 +857,7 @@ namespace WorkspaceAddin
         {
             string[] strTemp;
             string strDirectory = string.Empty;
-            strDirectory = uUri.OriginalString.ToString().Replace("/", "\\");
+            strDirectory = uUri.OriginalString.Replace("/", "\\");
             strTemp = strDirectory.Split('\\');
             for (int i = 0; i < strTemp.Length - 1; i++)
             {

@@ -938,7 +938,6 @@ namespace WorkspaceAddin
             {
                 List<int> lvlnew = new List<int>();
                 DataGridViewSelectedCellCollection cells = dgvUserGroups.SelectedCells;
-                ;
                 // Levels must be 0 to 127; anything else puts back the value saved in
                 // dgvGroupLevels_CellBeginEdit.
                 if ((System.Convert.ToInt32(dgvGroupLevels.Rows[e.RowIndex].Cells[0].Value) >= 128)

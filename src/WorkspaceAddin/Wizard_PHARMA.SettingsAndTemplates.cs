@@ -245,7 +245,7 @@ namespace WorkspaceAddin
             foreach (KeyValuePair<string, int[]> item in loadedusergroups)
             {
                 dgvUserGroups.Rows.Add();
-                dgvUserGroups.Rows[i].Cells[0].Value = item.Key.ToString();
+                dgvUserGroups.Rows[i].Cells[0].Value = item.Key;
                 i++;
             }
 

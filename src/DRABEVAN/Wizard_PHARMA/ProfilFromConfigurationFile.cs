@@ -470,7 +470,7 @@ namespace DRABEVAN.Wizard_PHARMA
                     if (reader.Name == "AlarmGroup")
                     {
                         reader.Read();
-                        myCelAlarms.AlarmGroups.Add(reader.Value.ToString());
+                        myCelAlarms.AlarmGroups.Add(reader.Value);
                         reader.Read();
                     }
                     reader.Read();
@@ -481,7 +481,7 @@ namespace DRABEVAN.Wizard_PHARMA
                     if (reader.Name == "AlarmClass")
                     {
                         reader.Read();
-                        myCelAlarms.AlarmClasses.Add(reader.Value.ToString());
+                        myCelAlarms.AlarmClasses.Add(reader.Value);
                         reader.Read();
                     }
                     reader.Read();
@@ -512,7 +512,7 @@ namespace DRABEVAN.Wizard_PHARMA
                     if (reader.Name == "UserLevel")
                     {
                         reader.Read();
-                        string[] Items = reader.Value.ToString().Split(';');
+                        string[] Items = reader.Value.Split(';');
                         myUserAdministration.UserLevelList.Add(Convert.ToInt32(Items[0]), Items[1]);
                         reader.Read();
                     }
@@ -552,7 +552,7 @@ namespace DRABEVAN.Wizard_PHARMA
                             }
                             else
                             {
-                                System.Diagnostics.Debug.Print(UserGroup.ToString());
+                                System.Diagnostics.Debug.Print(UserGroup);
                                 int[] tempo = UserLevel.ToArray();
                                 myUserAdministration.UserGroups.Add(UserGroup, tempo);
 
@@ -684,7 +684,7 @@ namespace DRABEVAN.Wizard_PHARMA
             string[] strTemp;
 
             // Some treatment
-            strResult             = uUri.OriginalString.ToString().Replace("/", "\\");
+            strResult             = uUri.OriginalString.Replace("/", "\\");
             strTemp               = strResult.Split('\\');
             for (int i = 0; i < strTemp.Length - 1; i++)
             {

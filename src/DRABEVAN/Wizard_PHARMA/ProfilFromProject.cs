@@ -420,7 +420,7 @@ namespace DRABEVAN.Wizard_PHARMA
                     IFileManagerFolder lIFileManagerFolder_Reports = zCurrentProject.FileManager().FolderItem(tpModulePaths.tpRepFiles);
                     foreach (KeyValuePair<string, string> lKeyValuePair_Reports in dicReportsImport)
                     {
-                        lIFileManagerFolder_Reports.AddItem(lKeyValuePair_Reports.Value);;
+                        lIFileManagerFolder_Reports.AddItem(lKeyValuePair_Reports.Value);
                     }
                 }
             }
