@@ -86,7 +86,7 @@ namespace WorkspaceAddin
                 {
                     if (System.IO.Directory.Exists(tempFileDirectory + "\\" + item))
                     {
-                        string[] fileDirectoryList = System.IO.Directory.GetFiles(tempFileDirectory + "\\" + item);
+                        string[] filePaths = System.IO.Directory.GetFiles(tempFileDirectory + "\\" + item);
 
 
                         // Delete all files in working directory
@@ -95,30 +95,30 @@ namespace WorkspaceAddin
                         // A missing workspace subfolder is created, so the archive's files can be
                         // copied into it.
                         System.IO.Directory.CreateDirectory(path + "\\" + item);
-                        string[] fileDirectoryListWorkspace = System.IO.Directory.GetFiles(path + "\\" + item);
-                        if (fileDirectoryListWorkspace.Length >= 0)
+                        string[] workspaceFilePaths = System.IO.Directory.GetFiles(path + "\\" + item);
+                        if (workspaceFilePaths.Length >= 0)
                         {
-                            for (int i = 0; i < fileDirectoryListWorkspace.Length; i++)
+                            for (int i = 0; i < workspaceFilePaths.Length; i++)
                             {
                                 // The workspace folder is emptied first, so after loading it holds
                                 // exactly the archive's files for this subdirectory.
-                                System.IO.File.Delete(fileDirectoryListWorkspace[i]);
+                                System.IO.File.Delete(workspaceFilePaths[i]);
                             }
                         }
                         // Add the templates into the collection dictionary
                         List<string> lstFileNames = new List<string>();
-                        if (fileDirectoryList.Length > 0)
+                        if (filePaths.Length > 0)
                         {
-                            foreach (string fileDirectory in fileDirectoryList)
+                            foreach (string filePath in filePaths)
                             {
 
-                                string fileName = Path.GetFileName(fileDirectory);
+                                string fileName = Path.GetFileName(filePath);
                                 // Templates are registered by name without extension; for example
                                 // "Main.xml" is recorded as "Main".
-                                lstFileNames.Add(Path.GetFileNameWithoutExtension(fileDirectory));
+                                lstFileNames.Add(Path.GetFileNameWithoutExtension(filePath));
 
                                 // Overwrite is allowed, though the folder was just emptied.
-                                System.IO.File.Copy(fileDirectory, workingFolderName + "\\" + item + "\\" + fileName, true);
+                                System.IO.File.Copy(filePath, workingFolderName + "\\" + item + "\\" + fileName, true);
                             }
                         }
                         // Called even when the archive folder is empty, in which case an empty
@@ -172,9 +172,9 @@ namespace WorkspaceAddin
                     if (System.IO.Directory.Exists(workingFolderName + "\\" + item))
                     {
 
-                        string[] fileDirectoryList = System.IO.Directory.GetFiles(workingFolderName + "\\" + item);
+                        string[] filePaths = System.IO.Directory.GetFiles(workingFolderName + "\\" + item);
 
-                        if (fileDirectoryList.Length > 0)
+                        if (filePaths.Length > 0)
                         {
                             Dictionary<string, string> dicTemplatesImport = new Dictionary<string, string>();
                             #region "switch subdirectories"
@@ -210,21 +210,21 @@ namespace WorkspaceAddin
                             // Save only templates which are also stored in the templates collection
                             if (dicTemplatesImport.Count > 0)
                             {
-                                foreach (string fileDirectory in fileDirectoryList)
+                                foreach (string filePath in filePaths)
                                 {
                                     // The path is built as the stored ones are (folder, "\",
                                     // name), and every "XML" in it is lowercased before the
                                     // lookup; for example "C:\XMLData\a.XML" becomes
                                     // "C:\xmlData\a.xml". The dictionary values are compared
                                     // against that full path.
-                                    string fileNameTemp = (workingFolderName + "\\" + item + "\\" + Path.GetFileName(fileDirectory)).Replace("XML", "xml");
+                                    string fileNameTemp = (workingFolderName + "\\" + item + "\\" + Path.GetFileName(filePath)).Replace("XML", "xml");
                                     if (dicTemplatesImport.ContainsValue(fileNameTemp))
                                     {
                                         // A file that fails to pack ends the save with false, and
                                         // the previous ".cof" is kept.
-                                        if (!addFileToZip(ConfigurationSettings.ConfigurationFileName + ".zip", fileDirectory, item))
+                                        if (!addFileToZip(ConfigurationSettings.ConfigurationFileName + ".zip", filePath, item))
                                         {
-                                            System.Diagnostics.Debug.Print("ERROR : " + fileDirectory);
+                                            System.Diagnostics.Debug.Print("ERROR : " + filePath);
                                             return false;
                                         }
                                     }                                                             
@@ -634,16 +634,16 @@ namespace WorkspaceAddin
                     {
                         xmlTextReader.Read();
                         string strTemp = xmlTextReader.Value;
-                        string[] strtempsplit = strTemp.Split(';');
-                        // strtempsplit[1] throws if the stored text has no ';'.
-                        UserAdministrationSettings.UserLevelList.Add(Convert.ToInt32(strtempsplit[0]),strtempsplit[1]);
+                        string[] levelAndName = strTemp.Split(';');
+                        // levelAndName[1] throws if the stored text has no ';'.
+                        UserAdministrationSettings.UserLevelList.Add(Convert.ToInt32(levelAndName[0]),levelAndName[1]);
                         xmlTextReader.Read();
                     }
                     xmlTextReader.Read();
                 }
                 // UserGroups
-                string strTemp2 = string.Empty;
-                List<int> lstTemp = new List<int>();
+                string groupName = string.Empty;
+                List<int> groupLevels = new List<int>();
                 xmlTextReader.ReadStartElement("UserGroups");
                 // Reads until end of file. Each group name is taken first, then its levels are
                 // collected until the first node that is not a UserGroupLevel.
@@ -653,8 +653,8 @@ namespace WorkspaceAddin
                     if (xmlTextReader.Name == "UserGroup")
                     {
                         xmlTextReader.Read();
-                        strTemp2 = xmlTextReader.Value;
-                        System.Diagnostics.Debug.Print(strTemp2);
+                        groupName = xmlTextReader.Value;
+                        System.Diagnostics.Debug.Print(groupName);
                         // Skips the name's end tag and the indentation whitespace to land on
                         // UserGroupLevels. This depends on the indented layout the writer
                         // produces.
@@ -670,20 +670,19 @@ namespace WorkspaceAddin
                             if (xmlTextReader.Name == "UserGroupLevel")
                             {
                                 xmlTextReader.Read();
-                                int intTemp = Convert.ToInt32(xmlTextReader.Value);
-                                lstTemp.Add(intTemp);
-                                System.Diagnostics.Debug.Print(intTemp.ToString());
+                                int level = Convert.ToInt32(xmlTextReader.Value);
+                                groupLevels.Add(level);
+                                System.Diagnostics.Debug.Print(level.ToString());
                                 xmlTextReader.Read(); 
                                 xmlTextReader.Read();
                             }
                             else
                             {
-                                System.Diagnostics.Debug.Print(strTemp2);
-                                int[] lstGroups = lstTemp.ToArray();
-                                UserAdministrationSettings.UserGroups.Add(strTemp2, lstGroups);
+                                System.Diagnostics.Debug.Print(groupName);
+                                UserAdministrationSettings.UserGroups.Add(groupName, groupLevels.ToArray());
                                 // Reset so the next group starts with an empty level list.
-                                strTemp2 = string.Empty;
-                                lstTemp.Clear();
+                                groupName = string.Empty;
+                                groupLevels.Clear();
                                 break;
                             }
                         }

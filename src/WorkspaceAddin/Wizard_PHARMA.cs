@@ -412,8 +412,8 @@ namespace WorkspaceAddin
         {
             Cursor.Current = Cursors.WaitCursor;
 
-            FolderBrowserDialog ofd = new FolderBrowserDialog();
-            DialogResult DR = ofd.ShowDialog();
+            FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
+            DialogResult DR = folderBrowserDialog.ShowDialog();
 
             if (DR == DialogResult.OK)
             {
@@ -421,13 +421,13 @@ namespace WorkspaceAddin
                 // The list is rebuilt from scratch on each new folder, so names from an earlier
                 // folder never remain.
                 lstCofFiles.Items.Clear();
-                lblSelectedWorkingFolder.Text = ofd.SelectedPath;
+                lblSelectedWorkingFolder.Text = folderBrowserDialog.SelectedPath;
                 // Later saves to the working folder read this directory; it must be set before a
                 // .cof file can be written.
-                sController.Tab_GeneralSettings.ConfigurationDirectory = ofd.SelectedPath;
+                sController.Tab_GeneralSettings.ConfigurationDirectory = folderBrowserDialog.SelectedPath;
 
                 // Only the top folder is searched; subfolders are not listed.
-                var cofFiles = System.IO.Directory.GetFiles(ofd.SelectedPath, "*.cof");
+                var cofFiles = System.IO.Directory.GetFiles(folderBrowserDialog.SelectedPath, "*.cof");
                 foreach (string file in cofFiles)
                 {
                     // The list shows names without the extension, e.g. "Line1.cof" becomes

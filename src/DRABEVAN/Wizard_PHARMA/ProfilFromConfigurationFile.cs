@@ -553,8 +553,7 @@ namespace DRABEVAN.Wizard_PHARMA
                             else
                             {
                                 System.Diagnostics.Debug.Print(UserGroup);
-                                int[] tempo = UserLevel.ToArray();
-                                myUserAdministration.UserGroups.Add(UserGroup, tempo);
+                                myUserAdministration.UserGroups.Add(UserGroup, UserLevel.ToArray());
 
                                 UserGroup = string.Empty;
                                 UserLevel.Clear();
