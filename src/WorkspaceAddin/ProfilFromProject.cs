@@ -333,16 +333,13 @@ namespace WorkspaceAddin
                 zCurrentProject.set_DynProperties("RecipeWriteToCEL", loaded.RecipeWriteToCEL);
                 zCurrentProject.set_DynProperties("RecipeChangeToCEL", loaded.RecipeChangeToCEL);
 
-                List<string> AlarmCls = loaded.AlarmClasses;
-                List<string> AlarmGrps = loaded.AlarmGroups;
-
                 // Names already present in the project are skipped by CreateNewAlarmType, so
                 // running this again adds no duplicates.
-                foreach (string cls in AlarmCls)
+                foreach (string cls in loaded.AlarmClasses)
                 {
                     CreateNewAlarmType(1, cls);
                 }
-                foreach (string grps in AlarmGrps)
+                foreach (string grps in loaded.AlarmGroups)
                 {
                     CreateNewAlarmType(2, grps);
                 }

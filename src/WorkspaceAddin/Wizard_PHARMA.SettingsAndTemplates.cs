@@ -200,11 +200,9 @@ namespace WorkspaceAddin
             // duplicate entries.
             lstAlarmClasses.Items.Clear();
             lstAlarmGroups.Items.Clear();
-            List<string> tmpAllarmClasses = sController.Tab_CelAlarm.AlarmClasses;
-            List<string> tmpAlarmGroups = sController.Tab_CelAlarm.AlarmGroups;
-            foreach (string value in tmpAllarmClasses)
+            foreach (string value in sController.Tab_CelAlarm.AlarmClasses)
                 lstAlarmClasses.Items.Add(value);
-            foreach (string value in tmpAlarmGroups)
+            foreach (string value in sController.Tab_CelAlarm.AlarmGroups)
                 lstAlarmGroups.Items.Add(value);
 
             //Tab 3

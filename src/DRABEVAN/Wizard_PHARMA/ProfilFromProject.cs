@@ -340,15 +340,13 @@ namespace DRABEVAN.Wizard_PHARMA
                 
                 zCurrentProject.set_DynProperties("RecipeWriteToCEL", zCelAlarms.RecipeWriteToCEL);
                 zCurrentProject.set_DynProperties("RecipeChangeToCEL", zCelAlarms.RecipeChangeToCEL);
-                List<string> zLstString_Classes = zCelAlarms.AlarmClasses;
-                List<string> zLstString_Groups = zCelAlarms.AlarmGroups;
                 // Classes (type 1) are created before groups (type 2). Names already present in
                 // the project are skipped by CreateNewAlarmType.
-                foreach (string lStr_Classes in zLstString_Classes)
+                foreach (string lStr_Classes in zCelAlarms.AlarmClasses)
                 {
                     CreateNewAlarmType(1, lStr_Classes);
                 }
-                foreach (string lStr_Groups in zLstString_Groups)
+                foreach (string lStr_Groups in zCelAlarms.AlarmGroups)
                 {
                     CreateNewAlarmType(2, lStr_Groups);
                 }
