@@ -449,7 +449,7 @@ namespace WorkspaceAddin
             {
                 this.dgvUserLevelList.Rows.Add();
                 this.dgvUserLevelList.Rows[i].Cells[0].Value = i;
-                this.dgvUserLevelList.Rows[i].Cells[1].Value = i;
+                this.dgvUserLevelList.Rows[i].Cells[1].Value = i.ToString();
             }
         }//Wizard_PHARMA_Load
 

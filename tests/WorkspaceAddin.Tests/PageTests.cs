@@ -139,7 +139,7 @@ namespace WorkspaceAddin.Tests
 
                 w.Get<CheckBox>("chkAutoLogout").Checked = true;
                 w.Type("txtLogOutTime", "9");
-                w.Get<DataGridView>("dgvUserLevelList").Rows[5].Cells[1].Value = "Supervisor";
+                w.Edit("dgvUserLevelList", 5, 1, "Supervisor");
                 w.Page("User groups");
                 UserAdministration settings = w.Controller.Tab_UserAdministration;
                 Assert.Equal(0, settings.MinPwLength);
